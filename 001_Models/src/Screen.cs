@@ -1,0 +1,9 @@
+namespace Models
+{
+    public enum Screen
+    {
+        Main,
+        Manual,
+        Pause
+    }
+}

@@ -1,0 +1,9 @@
+namespace Models
+{
+    public enum StationMode
+    {
+        Disabled,
+        Manual,
+        Program
+    }
+}

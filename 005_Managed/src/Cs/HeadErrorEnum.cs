@@ -1,0 +1,10 @@
+namespace Managed.Cs
+{
+    public enum HeadErrorEnum
+    {
+        EthernetCableDisconnected,
+        LPCCommunicationsTimeout,
+        BadSoftwareSetupParameter,
+        SHOULD_NEVER_SEE_THIS,
+    }
+}

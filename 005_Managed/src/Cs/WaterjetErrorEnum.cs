@@ -1,0 +1,8 @@
+namespace Managed.Cs
+{
+    public enum WaterjetErrorEnum
+    {
+        LowOilLevel,
+        LowAirCouplingPressure,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public class GenericPlasmaProcessInformation : IProcessInformation
+    {
+        public string ProcessType => "Generic Plasma";
+    }
+}

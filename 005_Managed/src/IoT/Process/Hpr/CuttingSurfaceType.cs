@@ -1,0 +1,9 @@
+namespace Managed.IoT.Process.Hpr
+{
+    public enum CuttingSurfaceType
+    {
+        A,
+        B,
+        U
+    }
+}

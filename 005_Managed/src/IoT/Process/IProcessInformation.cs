@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public interface IProcessInformation
+    {
+        string ProcessType { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public class LaserProcessInformation : IProcessInformation
+    {
+        public string ProcessType => "Laser";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public class OxyFuelProcessInformation : IProcessInformation
+    {
+        public string ProcessType => "OxyFuel";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public class TrialProcessInformation : IProcessInformation
+    {
+        public string ProcessType => "Trial";
+    }
+}

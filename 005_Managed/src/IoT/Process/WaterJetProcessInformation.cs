@@ -1,0 +1,7 @@
+namespace Managed.IoT.Process
+{
+    public class WaterJetProcessInformation : IProcessInformation
+    {
+        public string ProcessType => "WaterJet";
+    }
+}

@@ -1,0 +1,8 @@
+namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
+{
+    public enum XprSmartErrorResetInfo
+    {
+        Unknown = 0x0000,
+        DefaultValue = 0x0001
+    }
+}

@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Threading.Tasks;
+
+namespace EdgeConnectDataServer.DataSources
+{
+    public interface IDataSource
+    {
+        Task<Object> GetData(string jsonRequest);
+    }
+    public interface IToolStationDataSource : IDataSource
+    {
+        Task<Object> GetData();
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace EdgeConnectDataServer
+{
+    public class LinkToTests
+    {
+    }
+}
