@@ -15,7 +15,7 @@ namespace EdgeConnectDataServer.DataSources
 
         public Task<dynamic> GetData(string jsonRequest)
         {
-            return Task.FromResult((dynamic)(JObject)this._update.DynamicInvoke(new object[] { "CuttingSystem", "", null }));
+            return Task.FromResult<dynamic>((JObject)this._update.DynamicInvoke(new object[] { "CuttingSystem", "", null }));
         }
     }
 }

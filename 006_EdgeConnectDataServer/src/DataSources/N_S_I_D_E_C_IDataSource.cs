@@ -13,5 +13,10 @@ namespace EdgeConnectDataServer.DataSources
     {
         Task<Object> GetData();
     }
+    public interface ICncDataSource : IDataSource { }
+    public interface ICuttingSystemDataSource : IDataSource { }
+    public interface IJobDataSource : IDataSource { }
+    public interface ISystemErrorDataSource : IDataSource { }
+    public interface IToolDataSource : IDataSource { }
 
 }

@@ -10,7 +10,13 @@ namespace EdgeConnectDataServer.Models
     }
     public interface IXprResponseModel : IResponseModel
     {
+        new dynamic items { get; }
 
         Task Update();
     }
+    public interface ICncResponseModel : IResponseModel { }
+    public interface ICuttingSystemResponseModel : IResponseModel { }
+    public interface IJobResponseModel : IResponseModel { }
+    public interface ISystemErrorResponseModel : IResponseModel { }
+    public interface IToolResponseModel : IResponseModel { }
 }
