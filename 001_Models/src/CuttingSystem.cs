@@ -349,14 +349,14 @@ namespace Models
                 // The result value is a comma-separated list of integers, each cast to
                 // InputFunction; for example, "3, 7" gives functions 3 and 7, and int.Parse
                 // accepts the surrounding spaces.
-                var list = ((Dictionary<string, object>)respObj.result)["AssignedInputs"].ToString().Split(',').Select(x => int.Parse(x)).Select(x => (InputFunction)x).ToList();
+                var list = ((Dictionary<string, object>)respObj.result)["AssignedInputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => int.Parse(x)).Select(x => (InputFunction)x).ToList();
                 AssignedInputs = list;
                 locked1 = false;
             }));
 
             _cnc.Get(new AssignedOutputs((Response respObj) =>
             {
-                AssignedOutputs = ((Dictionary<string, object>)respObj.result)["AssignedOutputs"].ToString().Split(',').Select(x => x.Trim()).Select(x => (OutputFunction)int.Parse(x)).ToList();
+                AssignedOutputs = ((Dictionary<string, object>)respObj.result)["AssignedOutputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).Select(x => (OutputFunction)int.Parse(x)).ToList();
                 locked2 = false;
             }));
 
