@@ -514,4 +514,15 @@ namespace Managed
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public delegate double ToolCFuncDelegate(int index, PSParameter parameter);
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate bool GenericBoolCFuncDelegate();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate void GenericVoidCFuncDelegate();
+
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate bool ChangeDiagStationCFuncDelegate(int station);
+
+    public delegate object DynamicDelegate(string requestedDataType, string requestString, dynamic additionalParams);
 }
