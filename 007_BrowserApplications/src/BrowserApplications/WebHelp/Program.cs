@@ -48,7 +48,8 @@ namespace BrowserApplications.WebHelp
                     view.SetUpMessageService(serviceHost);
 
                     var smb = new ServiceMetadataBehavior();
-                    smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                    // In a lambda so that where PolicyVersion is missing (Mono) only it fails, not Main.
+                    try { new Action(() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15)(); } catch (MissingMethodException) { }
                     serviceHost.Description.Behaviors.Add(smb);
                     serviceHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexNamedPipeBinding(), baseAddress + "mex");
                     // Endpoints and behaviors must all be added before Open, since the host
