@@ -16,15 +16,14 @@ using Newtonsoft.Json.Linq;
 using Managed.IoT;
 using Managed.IoT.Publishers.Events.CuttingSystemInformation;
 using Managed.IoT.Publishers;
+using Managed.IoT.Publishers.ApplicationInsights;
 using Managed.IoT.Publishers.MTConnect;
 using Managed.IoT.Serializers;
 using Managed.IoT.Process;
 using Managed.IoT.Process.Emissions;
 using Managed.IoT.StateReps;
 using Managed.IoT.Tools;
-using Managed.IoT.Tools.Cutmodes;
 using Managed.IoT.Tools.Firmware;
-using Managed.IoT.Tools.Gasflows;
 using Managed.IoT.Tools.Xpr;
 using Managed.Cs;
 using Managed.UI.EcatDiagnostics;
@@ -130,6 +129,35 @@ namespace Managed
                 null : new TelemetryConfiguration(emissionsPublisherEnvironmentVariable))
         {
 
+        }
+
+        private DataCacheConnection(
+            string haspId,
+            string modelNumber,
+            string serialNumber,
+            string phoenixVersion,
+            IFileUploader fileUploader,
+            string setupfilepath,
+            IFileSystem fileSystem,
+            ITimeProvider timeProvider,
+            TelemetryConfiguration emissionsTelemetryConfiguration)
+        :
+        this(
+            haspId: haspId,
+            modelNumber: modelNumber,
+            serialNumber: serialNumber,
+            phoenixVersion: phoenixVersion,
+            fileUploader: fileUploader,
+            setupfilepath: setupfilepath,
+            fileSystem: fileSystem,
+            timeProvider: timeProvider,
+            publisherDispatcher: new PublisherDispatcher(serialNumber, timeProvider),
+            emissionsApplicationInsightsSubscriber: emissionsTelemetryConfiguration == null ?
+                null : new IoTApplicationInsightsPublisher(new ApplicationInsightsTelemetryClientProvider(emissionsTelemetryConfiguration, haspId, modelNumber, serialNumber, phoenixVersion)),
+            mtConnect: new MTConnectAdapterPublisher(serialNumber),
+            firmwareVersionAssessor: new SuiteInstallerFirmwareVersionAssessor(fileSystem, Properties.Settings.Default.FirmwareRootFolder),
+            phoenixApplicationInsightsSubscriber: new PhoenixApplicationInsightsPublisher(new ApplicationInsightsTelemetryClientProvider(TelemetryConfiguration.Active, haspId, modelNumber, serialNumber, phoenixVersion)))
+        {
         }
         
         private JsonSerializer _dataCacheConnectionSerializer = new JsonSerializer() { NullValueHandling = NullValueHandling.Ignore };
@@ -485,8 +513,8 @@ namespace Managed
                 {
                     try
                     {
-                        foldersInstalled =
-                            _firmwareVersionAssessor.FoldersToMakeToolFirmwareCurrent(CuttingSystemInfo.Tools);
+                        foldersInstalled = new Dictionary<ToolSelections, string>(
+                            _firmwareVersionAssessor.FoldersToMakeToolFirmwareCurrent(CuttingSystemInfo.Tools));
                         shouldSendNEtherCATNoResponse = false;
                         break;
                     }
