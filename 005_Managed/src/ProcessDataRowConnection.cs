@@ -244,11 +244,11 @@ namespace Managed
             {
                 return "";
             }
-            // The ID may belong to the record's cut, N2 mark, Ar mark or true-hole process. First
-            // throws when no record carries it.
+            // The ID may belong to the record's cut, N2 mark, Ar mark or true-hole process. When no
+            // record carries it, the name is empty.
             return _database.Records.
             Where(r => r.Cut.XprProcessID == processID || r.N2Marking.XprProcessID == processID || r.ArMarking.XprProcessID == processID || r.TrueHole.XprProcessID == processID).
-            Select(p => p.Class).First();
+            Select(p => p.Class).FirstOrDefault() ?? "";
         }
     }
 }

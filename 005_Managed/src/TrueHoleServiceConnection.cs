@@ -91,7 +91,7 @@ namespace Managed
             settings = ReplaceParameter("material", processRecord.MaterialType, settings);
             // English units are written as "0" and metric as "1".
             settings = ReplaceParameter("material units", (processRecord.EnglishUnits ? "0" : "1"), settings);
-            settings = ReplaceParameter("thickness", processRecord.Thickness.ToString(), settings);
+            settings = ReplaceParameter("thickness", processRecord.Thickness.ToString(System.Globalization.CultureInfo.InvariantCulture), settings);
             StringBuilder sb = new StringBuilder();
             sb.Append(processRecord.Class);
             if (processRecord.TrueHole.XprProcessID != 0)
