@@ -12,5 +12,6 @@ namespace Managed.Cs
     Plasma2,
     Laser,
     WaterJet,
+    MarkCut,
   }
 }

@@ -1,3 +1,4 @@
+using Managed.IoT.Publishers.Events;
 using Managed.Shared;
 using Microsoft.ApplicationInsights.DataContracts;
 using Newtonsoft.Json.Linq;

@@ -17,6 +17,8 @@ namespace Managed.IoT.Publishers.ApplicationInsights
 
         public ApplicationInsightsTelemetryClientProvider(TelemetryConfiguration config, string haspId, string model, string serialNumber, string phoenixVersion)
         {
+            if (Properties.Settings.Default.ApplicationInsightsEndpointAddress != "")
+                config.TelemetryChannel.EndpointAddress = Properties.Settings.Default.ApplicationInsightsEndpointAddress;
             _tc = new TelemetryClient(config);
             _tc.Context.User.AccountId = haspId;
             _tc.Context.User.Id = serialNumber;

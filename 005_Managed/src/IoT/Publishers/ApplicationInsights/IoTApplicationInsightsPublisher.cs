@@ -1,7 +1,9 @@
+using Managed.IoT.Publishers.Events;
 using Managed.IoT.Publishers.Events.CncInformation;
 using Managed.IoT.Publishers.Events.JobInformation;
 using Managed.IoT.Publishers.Events.Tools;
 using Microsoft.ApplicationInsights.DataContracts;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
