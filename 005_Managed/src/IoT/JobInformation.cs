@@ -104,7 +104,7 @@ namespace Managed.IoT
             EventLog = new List<JobUpdate>();
             Messages = new List<JobUpdate>();
             MachineCodeExecutionLog = new List<JobUpdate>();
-            Units = MeasurementUnits.Inches;
+            Units = MeasurementUnits.English;
 
             _axisFollowingErrors = new Dictionary<int, List<double>>()
                 {

@@ -9,10 +9,10 @@ namespace Managed.IoT
         /// <summary>
         /// Units are setup to be inches
         /// </summary>
-        Inches,
+        English,
         /// <summary>
         /// Units are setup to be millimeters
         /// </summary>
-        Millimeters
+        Metric
     }
 }

@@ -273,12 +273,12 @@ namespace Managed.IoT.StateReps.Xpr
             CurrentData = new Dictionary<PSParameter, double>();
 
             _parameterUpdated = new Dictionary<PSParameter, bool>();
-            for (int i = (int)PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0; i <= (int)PSParameter.PS_DROP_HISTORY_ERROR_VALUE_W3_1_0 + 31; i++)
+            for (int i = (int)PSParameter.DP_PastError1; i <= (int)PSParameter.DP_PastError1Smart2 + 31; i++)
             {
                 _parameterUpdated[(PSParameter)i] = false;
             }
 
-            for (int i = (int)PSParameter.PS_ACTIVE_ERROR_W3_1_0 - 1; i <= (int)PSParameter.PS_ACTIVE_ERROR_VALUE_W3_1_0 + 31; i++)
+            for (int i = (int)PSParameter.DP_ActiveError1 - 1; i <= (int)PSParameter.DP_ActiveError1Smart2 + 31; i++)
             {
                 _parameterUpdated[(PSParameter)i] = false;
             }
@@ -335,24 +335,24 @@ namespace Managed.IoT.StateReps.Xpr
         public void ErrorHistoryParameterUpdate(PSParameter parameter, int value, bool multimailboxMode)
         {
             _parameterUpdated[parameter] = true;
-            int errorNum = ((int)parameter - (int)PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0) % 32;
+            int errorNum = ((int)parameter - (int)PSParameter.DP_PastError1) % 32;
 
             XprError error = null;
 
             if (AllParamsUpdatedForErrorHistory(errorNum))
             {
                 error = XprErrorFactory.CreateError(
-                    (int)CurrentData[PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0 + errorNum],
-                    (int)CurrentData[PSParameter.PS_DROP_HISTORY_ERROR_BIT_W3_1_0 + errorNum],
-                    (int)CurrentData[PSParameter.PS_DROP_HISTORY_ERROR_FORMAT_VALUE_W3_1_0 + errorNum],
-                    (int)CurrentData[PSParameter.PS_DROP_HISTORY_ERROR_VALUE_W3_1_0 + errorNum]
+                    (int)CurrentData[PSParameter.DP_PastError1 + errorNum],
+                    (int)CurrentData[PSParameter.DP_PastError1Timestamp + errorNum],
+                    (int)CurrentData[PSParameter.DP_PastError1Smart1 + errorNum],
+                    (int)CurrentData[PSParameter.DP_PastError1Smart2 + errorNum]
                 );
                 ClearErrorHistoryUpdated(errorNum);
             }
             else if (!multimailboxMode)
             {
                 error = XprErrorFactory.CreateError(
-                    (int)CurrentData[PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0 + errorNum],
+                    (int)CurrentData[PSParameter.DP_PastError1 + errorNum],
                     -1,
                     0,
                     0);
@@ -373,7 +373,7 @@ namespace Managed.IoT.StateReps.Xpr
         public void ActiveErrorParameterUpdate(PSParameter parameter, int value, bool multimailboxMode)
         {
             _parameterUpdated[parameter] = true;
-            int errorNum = ((int)parameter - (int)PSParameter.PS_ACTIVE_ERROR_W3_1_0) % 32;
+            int errorNum = ((int)parameter - (int)PSParameter.DP_ActiveError1) % 32;
 
             XprError error = null;
             if (multimailboxMode)
@@ -381,17 +381,17 @@ namespace Managed.IoT.StateReps.Xpr
                 if (AllParamsUpdatedForActiveErrors(errorNum) && errorNum < NumberOfActiveErrors)
                 {
                     error = XprErrorFactory.CreateError(
-                        (int)CurrentData[PSParameter.PS_ACTIVE_ERROR_W3_1_0 + errorNum],
-                        (int)CurrentData[PSParameter.PS_ACTIVE_ERROR_BIT_W3_1_0 + errorNum],
-                        (int)CurrentData[PSParameter.PS_ACTIVE_ERROR_FORMAT_VALUE_W3_1_0 + errorNum],
-                        (int)CurrentData[PSParameter.PS_ACTIVE_ERROR_VALUE_W3_1_0 + errorNum]
+                        (int)CurrentData[PSParameter.DP_ActiveError1 + errorNum],
+                        (int)CurrentData[PSParameter.DP_ActiveError1Timestamp + errorNum],
+                        (int)CurrentData[PSParameter.DP_ActiveError1Smart1 + errorNum],
+                        (int)CurrentData[PSParameter.DP_ActiveError1Smart2 + errorNum]
                     );
                     ClearActiveErrorUpdated(errorNum);
                 }
             }
             else
             {
-                int errorData = (int)CurrentData[PSParameter.PS_ACTIVE_ERROR_W3_1_0 + errorNum];
+                int errorData = (int)CurrentData[PSParameter.DP_ActiveError1 + errorNum];
                 if (errorData != 0 && errorData != 640)
                 {
                     error = XprErrorFactory.CreateError(
@@ -420,34 +420,34 @@ namespace Managed.IoT.StateReps.Xpr
 
         private void ClearErrorHistoryUpdated(int errorNum)
         {
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_BIT_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_FORMAT_VALUE_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_VALUE_W3_1_0 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Timestamp + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Smart1 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Smart2 + errorNum)] = false;
         }
 
         private void ClearActiveErrorUpdated(int errorNum)
         {
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_BIT_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_FORMAT_VALUE_W3_1_0 + errorNum)] = false;
-            _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_VALUE_W3_1_0 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Timestamp + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Smart1 + errorNum)] = false;
+            _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Smart2 + errorNum)] = false;
         }
 
         private bool AllParamsUpdatedForErrorHistory(int errorNum)
         {
-            return _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_BIT_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_FORMAT_VALUE_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_DROP_HISTORY_ERROR_VALUE_W3_1_0 + errorNum)];
+            return _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1 + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Timestamp + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Smart1 + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_PastError1Smart2 + errorNum)];
         }
 
         private bool AllParamsUpdatedForActiveErrors(int errorNum)
         {
-            return _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_BIT_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_FORMAT_VALUE_W3_1_0 + errorNum)]
-                && _parameterUpdated[(PSParameter)((int)PSParameter.PS_ACTIVE_ERROR_VALUE_W3_1_0 + errorNum)];
+            return _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1 + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Timestamp + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Smart1 + errorNum)]
+                && _parameterUpdated[(PSParameter)((int)PSParameter.DP_ActiveError1Smart2 + errorNum)];
         }
 
         public override bool Equals(object obj)

@@ -4,7 +4,6 @@ using System.Linq;
 using Managed.IoT.Process;
 using Managed.IoT.Process.Emissions;
 using Managed.IoT.Publishers;
-using Managed.IoT.QiuckConfiguration;
 using Managed.IoT.StateReps;
 using Managed.IoT.StateReps.Xpr;
 using Managed.IoT.StateReps.Xpr.Error;

@@ -5,6 +5,10 @@ using Newtonsoft.Json.Converters;
 
 namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
 {
+    public interface IXprSmartErrorField
+    {
+    }
+
     public class IdXprSmartErrorField : IXprSmartErrorField
     {
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.IgnoreAndPopulate)]

@@ -73,7 +73,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_BUSY
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_BUSY, 
+                        XprErrorEnum.MainNoCAN, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -81,7 +81,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_DRDY
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_DRDY, 
+                        XprErrorEnum.CANBusy, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -89,7 +89,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_SYNC
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_SYNC,    
+                        XprErrorEnum.MainToGCCCANTimeout,    
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -97,7 +97,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_SYNC2
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_SYNC2, 
+                        XprErrorEnum.MainToMixCANTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -105,7 +105,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_SYNC3
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_SYNC3, 
+                        XprErrorEnum.MainToTCCCANTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -113,7 +113,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_SYNC4
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_SYNC4, 
+                        XprErrorEnum.MainToCh1CANTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -121,7 +121,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TIMEOUT_A_D_READ_SYNC5
-                        XprErrorEnum.ERR_TIMEOUT_A_D_READ_SYNC5, 
+                        XprErrorEnum.MainToCh2CANTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -129,7 +129,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //POWER_SUPPLY_BAD_CHOPPER_START
-                        XprErrorEnum.ERR_POWER_SUPPLY_BAD_CHOPPER_START,
+                        XprErrorEnum.IgniteTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._msbToMeasureAmps, 1),
@@ -139,7 +139,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //BAD_END_OF_CHARGE
-                        XprErrorEnum.ERR_BAD_END_OF_CHARGE, 
+                        XprErrorEnum.PilotArcTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1),
@@ -148,7 +148,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //BAD_REVERSE_TRANSFER
-                        XprErrorEnum.ERR_BAD_REVERSE_TRANSFER, 
+                        XprErrorEnum.PreflowTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
@@ -156,7 +156,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //ZERO_CURRENT_DETECT_TIMEOUT
-                        XprErrorEnum.ERR_ZERO_CURRENT_DETECT_TIMEOUT, 
+                        XprErrorEnum.PreflowpurgeTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1),
@@ -165,7 +165,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //ZERO_CURRENT_TIMEOUT
-                        XprErrorEnum.ERR_ZERO_CURRENT_TIMEOUT, 
+                        XprErrorEnum.CutflowPurgeTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1),
@@ -174,7 +174,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //ZERO_CURRENT_DETECT_INCOMPLETE
-                        XprErrorEnum.ERR_ZERO_CURRENT_DETECT_INCOMPLETE, 
+                        XprErrorEnum.InertGasPurgeTimeout, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1),
@@ -183,7 +183,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_MEASURE_OUT_OF_BOUNDS_PRESSURE_READ_MINIMUM
-                        XprErrorEnum.ERR_PRESSURE_MEASURE_OUT_OF_BOUNDS_PRESSURE_READ_MINIMUM, 
+                        XprErrorEnum.LowPSILineA, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -192,7 +192,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_MEASURE_OUT_OF_BOUNDS_PRESSURE_READ_MAXIMUM
-                        XprErrorEnum.ERR_PRESSURE_MEASURE_OUT_OF_BOUNDS_PRESSURE_READ_MAXIMUM, 
+                        XprErrorEnum.LowPSILineB, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -201,7 +201,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_MEASURE_OUT_OF_BOUNDS_READY3
-                        XprErrorEnum.ERR_PRESSURE_MEASURE_OUT_OF_BOUNDS_READY3, 
+                        XprErrorEnum.LowPSIH2O, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -210,7 +210,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_MEASURE_OUT_OF_BOUNDS_READY4
-                        XprErrorEnum.ERR_PRESSURE_MEASURE_OUT_OF_BOUNDS_READY4, 
+                        XprErrorEnum.LowPSIF5, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -219,7 +219,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_MEASURE_OUT_OF_BOUNDS_READY5
-                        XprErrorEnum.ERR_PRESSURE_MEASURE_OUT_OF_BOUNDS_READY5, 
+                        XprErrorEnum.LowPSIShield, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -228,7 +228,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //FLOW_VALVE_FIT_ERROR
-                        XprErrorEnum.ERR_FLOW_VALVE_FIT_ERROR,
+                        XprErrorEnum.LowFlow1Coolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._MeasureFlow, 1),
@@ -237,7 +237,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //FLOW_DURING_DRY_VACUUM
-                        XprErrorEnum.ERR_FLOW_DURING_DRY_VACUUM, 
+                        XprErrorEnum.LowFlow2Coolant, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureFlow, 1),
@@ -246,7 +246,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //FLOW_TOO_HIGH
-                        XprErrorEnum.ERR_FLOW_TOO_HIGH, 
+                        XprErrorEnum.LowFlowCoolant, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureFlow, 1),
@@ -255,7 +255,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //FLOW_LIMIT_VIOLATION
-                        XprErrorEnum.ERR_FLOW_LIMIT_VIOLATION,
+                        XprErrorEnum.HighFlow1Coolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._MeasureFlow, 1),
@@ -264,7 +264,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //FLOW_TOO_LOW
-                        XprErrorEnum.ERR_FLOW_TOO_LOW, 
+                        XprErrorEnum.HighFlowCoolant, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureFlow, 1),
@@ -273,7 +273,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //AMP_IN_DRY_VACUUM
-                        XprErrorEnum.ERR_AMP_IN_DRY_VACUUM, 
+                        XprErrorEnum.NoPlasmaArc, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -282,7 +282,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //AMP_TOO_HIGH
-                        XprErrorEnum.ERR_AMP_TOO_HIGH, 
+                        XprErrorEnum.Chopper1LostCurrent, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -291,7 +291,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //AMP_LIMIT_VIOLATION
-                        XprErrorEnum.ERR_AMP_LIMIT_VIOLATION, 
+                        XprErrorEnum.Chopper2LostCurrent, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -300,7 +300,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //CHOPPER_OVER_AMPS
-                        XprErrorEnum.ERR_CHOPPER_OVER_AMPS, 
+                        XprErrorEnum.Chopper3LostCurrent, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -309,7 +309,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //CHOPPER_OVER_AMPS_MSTR
-                        XprErrorEnum.ERR_CHOPPER_OVER_AMPS_MSTR, 
+                        XprErrorEnum.DCExceedsLimitCh1, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -318,7 +318,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //CHOPPER_OVER_AMPS_SLAVE
-                        XprErrorEnum.ERR_CHOPPER_OVER_AMPS_SLAVE, 
+                        XprErrorEnum.DCExceedsLimitCh2, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -328,7 +328,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
 
                     {
                         //OVER_AMP_SUSTAINED
-                        XprErrorEnum.ERR_OVER_AMP_SUSTAINED, 
+                        XprErrorEnum.DCExceedsLimitCh3, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -337,7 +337,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PLASMA_TEMPERATURE_TOO_HIGH
-                        XprErrorEnum.ERR_PLASMA_TEMPERATURE_TOO_HIGH, 
+                        XprErrorEnum.OverTempCh1, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -346,7 +346,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PLASMA_TEMPERATURE_LIMIT_VIOLATION
-                        XprErrorEnum.ERR_PLASMA_TEMPERATURE_LIMIT_VIOLATION, 
+                        XprErrorEnum.OverTempCh2, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -355,7 +355,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //CHOPPER_OVER_TEMPERATURE
-                        XprErrorEnum.ERR_CHOPPER_OVER_TEMPERATURE, 
+                        XprErrorEnum.OverTempCh3, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -364,7 +364,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //TEMPERATURE_LIMIT_EXCEEDED
-                        XprErrorEnum.ERR_TEMPERATURE_LIMIT_EXCEEDED, 
+                        XprErrorEnum.StartOnPowerup, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -372,7 +372,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //BIG_DOG_OVER_TEMPERATURE
-                        XprErrorEnum.ERR_BIG_DOG_OVER_TEMPERATURE, 
+                        XprErrorEnum.StartOnWaitStart, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
@@ -1502,7 +1502,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //DEVICENET_COMMUNICATION_ERROR
-                        XprErrorEnum.ERR_DEVICENET_COMMUNICATION_ERROR, 
+                        XprErrorEnum.Chopper1_15VDC, 
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1511,7 +1511,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //DEVICENET_POWER_ERROR_INPUT_TO_HIGH
-                        XprErrorEnum.ERR_DEVICENET_POWER_ERROR_INPUT_TO_HIGH, 
+                        XprErrorEnum.Chopper2_15VDC, 
                         new List<Tuple<SmartErrorFieldGenerator,int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1520,7 +1520,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //DEVICENET_POWER_ERROR_INPUT_TO_LOW
-                        XprErrorEnum.ERR_DEVICENET_POWER_ERROR_INPUT_TO_LOW, 
+                        XprErrorEnum.Chopper3_15VDC, 
                         new List<Tuple<SmartErrorFieldGenerator,int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1529,7 +1529,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_SENSOR_SCALE_ERROR
-                        XprErrorEnum.ERR_PRESSURE_SENSOR_SCALE_ERROR, 
+                        XprErrorEnum.LowPSIP2, 
                         new List<Tuple<SmartErrorFieldGenerator,int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -1538,7 +1538,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //PRESSURE_SENSOR_OUT_OF_RANGE
-                        XprErrorEnum.ERR_PRESSURE_SENSOR_OUT_OF_RANGE,
+                        XprErrorEnum.LowPWMB3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._msbToMeasurePercentage, 1),
@@ -1548,7 +1548,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                     },
                     {
                         //RM60_POWER_SUPPLY_OVER_CURRENT
-                        XprErrorEnum.ERR_RM60_POWER_SUPPLY_OVER_CURRENT,
+                        XprErrorEnum.Main24VHigh,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._MeasureVolts, 1),

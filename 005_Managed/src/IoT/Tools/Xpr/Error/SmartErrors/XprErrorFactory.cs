@@ -1,4 +1,5 @@
 using Managed.IoT.StateReps.Xpr.Error;
+using Managed.IoT.StateReps.Xpr.Error.SmartErrors;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -689,41 +690,41 @@ namespace Managed.IoT.Tools.Xpr.Error.SmartErrors {
                     sprintf(out smartErrorLog, "id:%d", caller);
                     break;
                 case Managed.Cs.XprErrorEnum.LeakTestResults:
-                    switch ((ErrorLeakTestResults)caller) {
-                        case ErrorLeakTestResults.LEAK_V1_V12:
+                    switch ((XprSmartErrorLeakTestResult)caller) {
+                        case XprSmartErrorLeakTestResult.LeakInV1V12OrHose:
                             sprintf(out smartErrorLog, "leak in v1 v12 or hose");
                             break;
-                        case ErrorLeakTestResults.LEAK_B1:
+                        case XprSmartErrorLeakTestResult.LeakInB1:
                             sprintf(out smartErrorLog, "leak in b1");
                             break;
-                        case ErrorLeakTestResults.LEAK_V1_OR_B1:
+                        case XprSmartErrorLeakTestResult.LeakInV1OrB1:
                             sprintf(out smartErrorLog, "leak in v1 or b1");
                             break;
-                        case ErrorLeakTestResults.LEAK_V1_V10:
+                        case XprSmartErrorLeakTestResult.LeakInV1V10OrHose:
                             sprintf(out smartErrorLog, "leak in v1 v10 or hose");
                             break;
-                        case ErrorLeakTestResults.LEAK_B3:
+                        case XprSmartErrorLeakTestResult.LeakInB3:
                             sprintf(out smartErrorLog, "leak in b3");
                             break;
-                        case ErrorLeakTestResults.LEAK_V10_OR_B3:
+                        case XprSmartErrorLeakTestResult.LeakInV10OrB3:
                             sprintf(out smartErrorLog, "leak in v10 or b3");
                             break;
-                        case ErrorLeakTestResults.LEAK_FAIL:
+                        case XprSmartErrorLeakTestResult.LeakTestFailed:
                             sprintf(out smartErrorLog, "Leak test failed");
                             break;
-                        case ErrorLeakTestResults.LEAK_PASS:
+                        case XprSmartErrorLeakTestResult.LeakTestPassed:
                             sprintf(out smartErrorLog, "Leak test passed");
                             break;
-                        case ErrorLeakTestResults.LEAK_V4_V5_V6_V7:
+                        case XprSmartErrorLeakTestResult.LeakInV4V5V6OrV7:
                             sprintf(out smartErrorLog, "leak in v4 v5 v6 or v7");
                             break;
-                        case ErrorLeakTestResults.LEAK_B2:
+                        case XprSmartErrorLeakTestResult.LeakInB2:
                             sprintf(out smartErrorLog, "leak in b2");
                             break;
-                        case ErrorLeakTestResults.LEAK_V10_OR_HOSE:
+                        case XprSmartErrorLeakTestResult.LeakInV10OrHose:
                             sprintf(out smartErrorLog, "leak in v10 or hose");
                             break;
-                        case ErrorLeakTestResults.LEAK_NO_N2_INLET_OR_V5:
+                        case XprSmartErrorLeakTestResult.NoN2InletOrV5:
                             sprintf(out smartErrorLog, "no n2 inlet or v5");
                             break;
                         default:
