@@ -336,6 +336,8 @@ namespace Managed.IoT.StateReps.Xpr
         {
             _parameterUpdated[parameter] = true;
             int errorNum = ((int)parameter - (int)PSParameter.DP_PastError1) % 32;
+            if (errorNum >= ErrorHistory.Count)
+                return;
 
             XprError error = null;
 
@@ -374,6 +376,8 @@ namespace Managed.IoT.StateReps.Xpr
         {
             _parameterUpdated[parameter] = true;
             int errorNum = ((int)parameter - (int)PSParameter.DP_ActiveError1) % 32;
+            if (errorNum >= ActiveErrors.Count)
+                return;
 
             XprError error = null;
             if (multimailboxMode)

@@ -15,7 +15,7 @@ namespace Managed.IoT.Publishers.Events.Tools
             EventType = "PastXprError";
             Error = error;
             ToolGuid = toolGuid;
-            JsonContent = JObject.FromObject(error);
+            JsonContent = error != null ? JObject.FromObject(error) : new JObject();
         }
     }
 }

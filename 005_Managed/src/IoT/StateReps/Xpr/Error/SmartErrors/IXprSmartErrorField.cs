@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -100,6 +101,19 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.IgnoreAndPopulate)]
         [DefaultValue(null)]
         public Dictionary<string, bool> Flags { get; set; }
+
+        #region Overrides
+        public override bool Equals(object obj)
+        {
+            var flags = obj as FlagXprSmartErrorField;
+            return flags != null &&
+                   (Flags == flags.Flags ||
+                    (Flags != null && flags.Flags != null && Flags.Count == flags.Flags.Count &&
+                     Flags.All(f => flags.Flags.TryGetValue(f.Key, out bool v) && v == f.Value)));
+        }
+
+        public override int GetHashCode() => Flags == null ? 0 : Flags.Aggregate(0, (h, f) => h ^ (f.Key.GetHashCode() * (f.Value ? 7 : 13)));
+        #endregion
     }
 
     public class StateXprSmartErrorField : IXprSmartErrorField
