@@ -9,6 +9,7 @@ using System.Threading;
 using Managed.Cs;
 using MQTTnet;
 using MQTTnet.Client.Options;
+using MqttClient = Managed.IoT.MqttClient.MqttClient;
 using MQTTnet.Extensions.ManagedClient;
 using Newtonsoft.Json;
 using Timer = System.Timers.Timer;

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace Managed.Cs
+{
+  /// <summary>
+  /// Sent by the EtherCAT master with OpCode.MissedUpdateWarning when it missed cycle updates.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential)]
+  public class MissedUpdateData
+  {
+    public uint MissedUpdates;
+    public uint Threshold;
+  }
+}
