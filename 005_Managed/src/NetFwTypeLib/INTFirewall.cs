@@ -19,6 +19,13 @@ namespace NetFwTypeLib
     }
 
     [TypeIdentifier]
+    [Guid("AF230D27-BABA-4E42-ACED-F524F22CFCE2")]
+    [ComImport]
+    public interface INetFwRule
+    {
+    }
+
+    [TypeIdentifier]
     [Guid("9C27C8DA-189B-4DDE-89F7-8B39A316782C")]
     [ComImport]
     public interface INetFwRule2 : INetFwRule
