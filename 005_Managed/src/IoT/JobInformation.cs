@@ -250,7 +250,7 @@ namespace Managed.IoT
             NestInfo = jo;
             using (var sha256 = SHA256.Create())
             {
-                var hash = sha256.ComputeHash(Encoding.UTF8.GetBytes($"{Name}{Code}{NestInfo.ToString()}"));
+                var hash = sha256.ComputeHash(Encoding.UTF8.GetBytes($"{Name}{string.Join(_machineCodeJoin, Code)}{NestInfo.ToString()}"));
                 Fingerprint = BitConverter.ToString(hash);
             }
 
