@@ -12,7 +12,7 @@ namespace MTConnect.DataElements
         private object _value = "UNAVAILABLE";
 
         public string Name { get; }
-        public bool Changed { get; protected set; } = true;
+        public bool Changed { get; protected set; }
 
         public DataItem(string name)
         {
