@@ -46,10 +46,10 @@ namespace Managed.UI.EcatDiagnostics
         {
             _mqttClient = mqttClient;
             Text = "EtherCAT Diagnostics";
-            ClientSize = new Size(900, 300);
+            ClientSize = new Size(1000, 300);
             _list.Columns.Add("Type", 180);
             _list.Columns.Add("Source", 80);
-            _list.Columns.Add("Values", 620);
+            _list.Columns.Add("Values", 720);
             Controls.Add(_list);
             Shown += (o, e) =>
             {
