@@ -8,6 +8,8 @@ using System.Net.Sockets;
 using System.Text;
 using Managed;
 using Managed.Cs;
+using Managed.IoT;
+using Managed.IoT.Publishers.Events.CncInformation;
 using MQTTnet;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -54,6 +56,14 @@ namespace Managed.Tests
             return new[] { (uint)opCode }.Concat(values).SelectMany(BitConverter.GetBytes).ToArray();
         }
 
+        private NetSubscriber StartSubscriber(out int udpPort)
+        {
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            return NetSubscriber.Create().WithAddress("127.0.0.1").WithPort(udpPort)
+                .WithMqttClient(new MqttClient("127.0.0.1", _brokerPort)).StartListener();
+        }
+
         private BlockingCollection<MqttApplicationMessage> SubscribeEc()
         {
             var received = new BlockingCollection<MqttApplicationMessage>();
@@ -76,10 +86,7 @@ namespace Managed.Tests
         public void DatagramsRaiseEventsAndArriveRetainedAtTheBroker()
         {
             int udpPort;
-            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-                udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            var subscriber = NetSubscriber.Create().WithAddress("127.0.0.1").WithPort(udpPort)
-                .WithMqttClient(new MqttClient("127.0.0.1", _brokerPort)).StartListener();
+            var subscriber = StartSubscriber(out udpPort);
             var events = new BlockingCollection<EventArgs>();
             subscriber.MissedUpdateWarningEvent += (o, e) => events.Add(e);
             subscriber.EcatMasterStatisticsEvent += (o, e) => events.Add(e);
@@ -91,8 +98,9 @@ namespace Managed.Tests
             {
                 EventArgs first;
                 var statistics = Datagram(OpCode.EcatMasterStatistics, 100, 98, 2, 1);
+                var tries = 0;
                 do udp.Send(statistics, statistics.Length); // until the listener is bound
-                while (!events.TryTake(out first, 200));
+                while (!events.TryTake(out first, 200) && ++tries < 50);
                 foreach (var datagram in new[]
                 {
                     Datagram(OpCode.MissedUpdateWarning, 9, 9, 9), // 12 bytes, not 8: dropped
@@ -120,6 +128,29 @@ namespace Managed.Tests
             Assert.Equal("EK1100", (string)json("ec/EcatSlaveInfo/data/rtos/slave/3")["Name"]);
             Assert.Equal(live.Keys.OrderBy(t => t), retained.Keys.OrderBy(t => t));
             Assert.All(retained.Values, m => Assert.True(m.Retain));
+        }
+
+        [Fact]
+        public void DataCacheConnectionTurnsAMissedUpdateIntoASystemError()
+        {
+            var cache = new DataCacheConnection("hasp", "model", "serial", "v1");
+            var errors = new BlockingCollection<EventArgs>();
+            cache.CuttingSystemInfo.SystemErrorInfo.OnSystemErrorEvent += (o, e) => errors.Add(e);
+            int udpPort;
+            cache.WithNetSubscriber(StartSubscriber(out udpPort));
+
+            EventArgs error;
+            using (var udp = new UdpClient("127.0.0.1", udpPort))
+            {
+                var missed = Datagram(OpCode.MissedUpdateWarning, 7, 5);
+                var tries = 0;
+                do udp.Send(missed, missed.Length); // until the listener is bound
+                while (!errors.TryTake(out error, 200) && ++tries < 50);
+            }
+            var warning = Assert.IsType<MissedUpdateWarning>(Assert.IsType<SystemErrorEventArgs>(error).Error);
+            Assert.Equal(CncErrorEnum.FieldBusNetworkFault, warning.ErrorId);
+            Assert.Equal(CncSubErrorEnum.FieldbusTimingAlert, warning.SubErrorId);
+            Assert.Equal(7u, warning.Data.MissedUpdates);
         }
     }
 }
