@@ -18,7 +18,7 @@ namespace Managed.Tests
 {
     public class XprToolTests
     {
-        /// <summary>Subscriber that keeps every tool event it is handed.</summary>
+        /// <summary>Subscriber that keeps every tool event it is handed, each through the event of its own type.</summary>
         private class Recorder : ISubscriber
         {
             public readonly List<IEventArgs> Seen = new List<IEventArgs>();
@@ -28,7 +28,7 @@ namespace Managed.Tests
             {
                 EventHandlers = new[] { typeof(ArcTimeEventArgs), typeof(XprStateChangeEventArgs), typeof(XprPlasmaProcessEventArgs),
                     typeof(FirmwareVersionEventArgs), typeof(ActiveXprErrorEventArgs), typeof(ClearActiveErrorEventArgs), typeof(PastXprErrorEventArgs) }
-                    .ToDictionary(t => t, t => new List<EventHandler> { (s, e) => Seen.Add((IEventArgs)e) });
+                    .ToDictionary(t => t, t => new List<EventHandler> { (s, e) => { Assert.IsType(t, e); Seen.Add((IEventArgs)e); } });
             }
 
             public List<T> Of<T>() => Seen.OfType<T>().ToList();

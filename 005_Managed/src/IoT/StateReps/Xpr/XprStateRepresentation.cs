@@ -63,7 +63,7 @@ namespace Managed.IoT.StateReps.Xpr
             {
                 if (value == 0 && _numberOfPastErrors != value)
                 {
-                    OnActiveError?.Invoke(this, new PastXprErrorEventArgs(ToolGuid, null));
+                    OnPastError?.Invoke(this, new PastXprErrorEventArgs(ToolGuid, null));
                 }
                 _numberOfPastErrors = value;
                 for (int i = Math.Min(NumberOfPastErrors, 8); i < ErrorHistory.Count; i++)
