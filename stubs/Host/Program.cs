@@ -8,6 +8,8 @@
 // Targets: dcc (DataCacheConnection), system, cnc, job, errors, startup, fieldbus, tool <station>, process
 // (ProcessDataRowConnection), truehole, help (ContextHelpServiceConnection), nesting (with the nesting
 // stand-in), zipper. An argument @file stands for the file's text; a list of numbers is comma-separated.
+//   ecat <address> <port>              listens for the EtherCAT master's datagrams (NetSubscriber) and publishes them to MQTT
+//   ecat window                        opens the EtherCAT diagnostics window
 // Host.exe [serial number], then "quit" ends it.
 using System;
 using System.Collections.Generic;
@@ -111,9 +113,23 @@ namespace Host
         }
 
         private static NestingServiceConnection _nesting;
+        private static Managed.IoT.MqttClient.MqttClient _mqttClient;
 
         private static object Run(List<string> words)
         {
+            if (words[0] == "ecat")
+            {
+                _mqttClient = _mqttClient ?? new Managed.IoT.MqttClient.MqttClient();
+                if (words[1] == "window")
+                {
+                    _dcc.WithMqttClient(_mqttClient).CreateEcatDiagnosticsWindow();
+                }
+                else
+                {
+                    _dcc.WithNetSubscriber(NetSubscriber.Create().WithAddress(words[1]).WithPort(int.Parse(words[2])).WithMqttClient(_mqttClient).StartListener());
+                }
+                return "done";
+            }
             var target = Target(words);
             var member = words[0];
             var arguments = words.Skip(1).ToList();
