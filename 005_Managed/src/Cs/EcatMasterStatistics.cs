@@ -8,9 +8,9 @@ namespace Managed.Cs
   [StructLayout(LayoutKind.Sequential)]
   public class EcatMasterStatistics
   {
-    public uint FramesSent;
-    public uint FramesReceived;
-    public uint FramesLost;
-    public uint WorkingCounterErrors;
+    public uint FramesSent { get; set; }
+    public uint FramesReceived { get; set; }
+    public uint FramesLost { get; set; }
+    public uint WorkingCounterErrors { get; set; }
   }
 }

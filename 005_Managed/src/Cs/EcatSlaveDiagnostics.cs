@@ -8,10 +8,10 @@ namespace Managed.Cs
   [StructLayout(LayoutKind.Sequential)]
   public class EcatSlaveDiagnostics
   {
-    public uint SlaveNumber;
-    public uint AlState;
-    public uint AlStatusCode;
-    public uint RxErrors;
-    public uint LostLinks;
+    public uint SlaveNumber { get; set; }
+    public uint AlState { get; set; }
+    public uint AlStatusCode { get; set; }
+    public uint RxErrors { get; set; }
+    public uint LostLinks { get; set; }
   }
 }

@@ -9,12 +9,12 @@ namespace Managed.Cs
   /// </summary>
   public class EcatSlaveInfo
   {
-    public uint SlaveNumber;
-    public uint VendorId;
-    public uint ProductCode;
-    public uint RevisionNumber;
-    public uint SerialNumber;
-    public string Name;
+    public uint SlaveNumber { get; set; }
+    public uint VendorId { get; set; }
+    public uint ProductCode { get; set; }
+    public uint RevisionNumber { get; set; }
+    public uint SerialNumber { get; set; }
+    public string Name { get; set; }
 
     public static EcatSlaveInfo Deserialize(byte[] data)
     {

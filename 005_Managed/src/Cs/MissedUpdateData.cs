@@ -8,7 +8,7 @@ namespace Managed.Cs
   [StructLayout(LayoutKind.Sequential)]
   public class MissedUpdateData
   {
-    public uint MissedUpdates;
-    public uint Threshold;
+    public uint MissedUpdates { get; set; }
+    public uint Threshold { get; set; }
   }
 }

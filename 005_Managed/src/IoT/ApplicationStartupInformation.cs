@@ -38,7 +38,8 @@ namespace Managed.IoT
 
         public class StartupInfo
         {
-            public DateTime StartTime { get; set; }
+            // A field: the event then has one property and nothing to report, which Application Insights sends as is.
+            public DateTime StartTime;
         }
     }
 }
