@@ -130,7 +130,12 @@ namespace Models
         {
             if (_actions.Count > 0)
             {
-                foreach (Action action in _actions)
+                Action[] actions;
+                lock (_actions)
+                {
+                    actions = _actions.ToArray();
+                }
+                foreach (Action action in actions)
                 {
                     action();
                 }
@@ -216,7 +221,10 @@ namespace Models
 
         public void AddSyncHelper(Action action)
         {
-            _actions.Add(action);
+            lock (_actions)
+            {
+                _actions.Add(action);
+            }
         }
 
         void AddStation(int stationIndex)
