@@ -51,8 +51,9 @@ namespace  Managed
       {
         MessageBox.Show(Resources.XPRResponseError);
       }
-      catch (Exception)
+      catch (Exception exception)
       {
+        MessageBox.Show(exception.Message);
       }
     }
     

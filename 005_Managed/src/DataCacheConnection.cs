@@ -387,9 +387,11 @@ namespace Managed
                 }
                 else if (requestString == "SelectStation")
                 {
-                    stationId = additionalParams.StationID - 1;
-                    if (ChangeDiagStation(stationId))
+                    if (ChangeDiagStation(additionalParams.StationID - 1))
+                    {
+                        stationId = additionalParams.StationID - 1;
                         reply = true;
+                    }
                 }
                 else 
                 {

@@ -123,8 +123,11 @@ namespace Managed
 
         public void SaveNestToParts()
         {
-            var nestResult = nestingClient.GetNest();
-            File.WriteAllText("parts/ShapeLibrary/autonest.txt", nestResult);
+            if (IsConnected)
+            {
+                var nestResult = nestingClient.GetNest();
+                File.WriteAllText("parts/ShapeLibrary/autonest.txt", nestResult);
+            }
         }
     }
 }

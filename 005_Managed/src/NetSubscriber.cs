@@ -59,7 +59,7 @@ namespace Managed
 
         public NetSubscriber StartListener()
         {
-            _thread = new Thread(UDPListener);
+            _thread = new Thread(UDPListener) { IsBackground = true };
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.Start();
             return this;
@@ -123,8 +123,9 @@ namespace Managed
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    Console.WriteLine($"EtherCAT listener on port {_port} failed: {e.Message}");
                     continue;
                 }
                 finally

@@ -87,6 +87,9 @@ namespace Managed.Tests
         {
             int udpPort;
             var subscriber = StartSubscriber(out udpPort);
+            // the listener never keeps the host's process alive once the host ends
+            Assert.True(((System.Threading.Thread)typeof(NetSubscriber).GetField("_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(subscriber)).IsBackground);
             var events = new BlockingCollection<EventArgs>();
             subscriber.MissedUpdateWarningEvent += (o, e) => events.Add(e);
             subscriber.EcatMasterStatisticsEvent += (o, e) => events.Add(e);

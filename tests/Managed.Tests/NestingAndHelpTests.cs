@@ -2,8 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Threading;
 using Managed;
+using Managed.ProNestCNCContainerService;
 using Xunit;
 
 namespace Managed.Tests
@@ -19,6 +21,11 @@ namespace Managed.Tests
             Environment.CurrentDirectory = folder;
             try
             {
+                var unreachable = new NestingServiceConnection(new AppContainerServiceClient(new NetTcpBinding(), new EndpointAddress("net.tcp://127.0.0.1:1/nestservice")));
+                Assert.False(unreachable.IsConnected);
+                unreachable.SaveNestToParts();
+                Assert.False(File.Exists(Path.Combine(folder, "parts", "ShapeLibrary", "autonest.txt")));
+
                 var nesting = new NestingServiceConnection(new NestingService.NestingService());
                 Assert.True(nesting.IsConnected);
                 Assert.False(nesting.IsNestComplete());

@@ -88,6 +88,19 @@ namespace Managed.Tests
         }
 
         [Fact]
+        public void StatesWithTheSameReadingsAreEqualUntilTheTransformerTemperatureDiffers()
+        {
+            var other = (XprTool)ToolFactory.MakeTool(ToolSelections.XPR, 0, FieldBusState.OPERATIONAL, new PublisherDispatcher("SN-42", new SystemTime()));
+            foreach (var tool in new[] { _tool, other })
+                tool.UpdateParameter(PSParameter.DP_TransformerTemp, 456);
+            Assert.True(State.Equals(other.State));
+
+            other.UpdateParameter(PSParameter.DP_TransformerTemp, 457);
+            Assert.False(State.Temps.Equals(((XprStateRepresentation)other.State).Temps));
+            Assert.False(State.Equals(other.State));
+        }
+
+        [Fact]
         public void ErrorsAreDecodedWithTheirSmartFields()
         {
             Push(PSParameter.DP_ActiveErrors, 1, PSParameter.DP_ActiveError1, (int)XprErrorEnum.OverTempCh1,

@@ -250,7 +250,7 @@ namespace Managed.IoT
             NestInfo = jo;
             using (var sha256 = SHA256.Create())
             {
-                var hash = sha256.ComputeHash(Encoding.UTF8.GetBytes($"{Name}{string.Join(_machineCodeJoin, Code)}{NestInfo.ToString()}"));
+                var hash = sha256.ComputeHash(Encoding.UTF8.GetBytes($"{Name}{string.Join(_machineCodeJoin, Code)}{NestInfo?.ToString()}"));
                 Fingerprint = BitConverter.ToString(hash);
             }
 
@@ -467,6 +467,7 @@ namespace Managed.IoT
                 Timestamp = _timeProvider.Now
             };
             EventLog.Add(cancelled);
+            OnJobUpdate?.Invoke(this, new JobUpdateEventArgs(cancelled));
         }
 
         private void Completed()
@@ -521,12 +522,14 @@ namespace Managed.IoT
         private void UpdateDurationEstimate(long durationInSeconds)
         {
             JobDurationEstimate = new TimeSpan(0, 0, (int)durationInSeconds);
-            _ = new JobUpdate
+            JobUpdate estimate = new JobUpdate
             {
                 JobStatus = JobUpdateType.DurationEstimateModified,
                 Timestamp = _timeProvider.Now,
                 Estimate = this.JobDurationEstimate
             };
+            EventLog.Add(estimate);
+            OnJobUpdate?.Invoke(this, new JobUpdateEventArgs(estimate));
         }
 
         #endregion Public Methods

@@ -42,7 +42,7 @@ namespace Managed.IoT.Tools
         {
             DateTime dt = TimeZoneInfo.ConvertTimeToUtc(DateTime);
 
-            return dt.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'");
+            return dt.ToString("yyyyMMdd'T'HHmmss'Z'");
         }
 
         private void OnSaveProgress(object sender, SaveProgressEventArgs e)

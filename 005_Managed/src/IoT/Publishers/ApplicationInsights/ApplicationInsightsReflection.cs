@@ -15,6 +15,7 @@ namespace Managed.IoT.Publishers.ApplicationInsights
     {
         Dictionary<string, int> PreviousValues;
         int m_ignoredItems, m_reportedItems, m_unchangedItems, m_properties;
+        List<object> m_visited = new List<object>();
 
         ITelemetryClientProvider _telemetryClientProvider;
 
@@ -40,6 +41,7 @@ namespace Managed.IoT.Publishers.ApplicationInsights
                 m_reportedItems = 0;
                 m_unchangedItems = 0;
                 m_properties = 0;
+                m_visited.Clear();
 
                 ReflectObject(e, ref tt);
 
@@ -61,10 +63,11 @@ namespace Managed.IoT.Publishers.ApplicationInsights
         /// <param name="et">The <see cref="EventTelemetry"/> to record to.</param>
         public void ReflectObject(Object obj, ref EventTelemetry et)
         {
-            if (obj == null)
+            if (obj == null || m_visited.Any(v => ReferenceEquals(v, obj)))
             {
                 return;
             }
+            m_visited.Add(obj);
             PropertyInfo[] properties = obj.GetType().GetProperties();
             m_properties += properties.Length;
             foreach (var property in properties)

@@ -196,6 +196,10 @@ namespace Managed.IoT.Publishers.MTConnect
 			if (typeof(ClearActiveErrorEventArgs).IsAssignableFrom(e.GetType()))
 			{
 				ClearActiveErrorEventArgs args = (ClearActiveErrorEventArgs)e;
+				if (!_toolActiveErrorMap.ContainsKey(args.ToolGuid))
+				{
+					return;
+				}
 				bool needToCleanup = false;
 				foreach(DataItem dataItem in _toolActiveErrorMap[args.ToolGuid].ItemList(true))
 				{
@@ -298,10 +302,12 @@ namespace Managed.IoT.Publishers.MTConnect
 						_nestGuid.Value = args.Update.NestGUID + ":" + args.Update.Name;
 					}
 					_jobStatusMessage.Value = "";
+					_jobExecuteError.Normal();
 					break;
 
 				case Cs.JobUpdateType.Started:
 					_jobExecutionStatus.Value = "ACTIVE";
+					_jobExecuteError.Normal();
 					break;
 
 				case Cs.JobUpdateType.Paused:
@@ -379,7 +385,9 @@ namespace Managed.IoT.Publishers.MTConnect
 					_mtconnectAdapter.SendCommand(DeviceCommand.UUID, _serialNumber);
 				}
 				return;
-			}, new CancellationTokenSource(10000).Token);
+			}, new CancellationTokenSource(10000).Token).ContinueWith(
+				t => Console.WriteLine($"MTConnect adapter could not be started: {t.Exception.InnerException.Message}"),
+				TaskContinuationOptions.OnlyOnFaulted);
 		}
 
 		public void Stop()

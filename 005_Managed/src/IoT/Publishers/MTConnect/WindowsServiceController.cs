@@ -74,6 +74,7 @@ namespace Managed.IoT.Publishers.MTConnect
 					IntPtr sv = OpenService(sh, ctl.ServiceName, SERVICE_QUERY_CONFIG | SERVICE_CHANGE_CONFIG);
 					if (sv == IntPtr.Zero)
 					{
+						CloseServiceHandle(sh);
 						throw (new ExternalException("Open Service Error"));
 					}
 					if (!ChangeServiceConfig(sv,
@@ -81,14 +82,18 @@ namespace Managed.IoT.Publishers.MTConnect
 							null, null, IntPtr.Zero, null, null, null, null))
 					{
 						Win32Exception se = new Win32Exception(Marshal.GetLastWin32Error());
+						CloseServiceHandle(sv);
+						CloseServiceHandle(sh);
 						throw (new ExternalException("Could not change service start type: "
 							+ se.Message));
 					}
 					CloseServiceHandle(sv);
 					CloseServiceHandle(sh);
 				}
-				catch
-				{ }
+				catch (Exception e)
+				{
+					Console.WriteLine($"Start mode of service {serviceName} could not be changed to {mode}: {e.Message}");
+				}
 			}
 		}
 	}

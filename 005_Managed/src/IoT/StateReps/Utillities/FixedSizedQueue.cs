@@ -21,11 +21,10 @@ namespace Managed.IoT.StateReps.Utillities
 
         public IEnumerable<T> EnqueueGetOverFlowValue(T obj)
         {
-            base.Enqueue(obj);
-
             IList<T> overFlow = new List<T>();
             lock (syncObject)
             {
+                base.Enqueue(obj);
                 while (base.Count > Size)
                 {
                     T outObj;

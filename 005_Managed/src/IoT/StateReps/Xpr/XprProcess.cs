@@ -20,7 +20,7 @@ namespace Managed.IoT.StateReps.Xpr
             if (obj != null && obj is XprProcess)
             {
                 var comparable = (XprProcess)obj;
-                if (comparable.Description.Equals(Description) && comparable.Id.Equals(Id))
+                if (comparable.Description == Description && comparable.Id.Equals(Id))
                 {
                     return true;
                 }

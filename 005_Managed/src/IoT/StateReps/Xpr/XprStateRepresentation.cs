@@ -489,7 +489,6 @@ namespace Managed.IoT.StateReps.Xpr
                     comparable.SystemID == SystemID &&
                     comparable.SystemState == SystemState &&
                     comparable.Temps.Equals(Temps) &&
-                    comparable.Timestamp == Timestamp &&
                     comparable.ValveStates == ValveStates &&
                     comparable.Versions.Equals(Versions) &&
                     comparable.MacAddress == MacAddress

@@ -38,7 +38,8 @@ namespace Managed.IoT.StateReps.Xpr
                     && temperatures.Ind3 == Ind3
                     && temperatures.Ind4 == Ind4
                     && temperatures.Ind5 == Ind5
-                    && temperatures.Ind6 == Ind6)
+                    && temperatures.Ind6 == Ind6
+                    && temperatures.Xfmr == Xfmr)
                 {
                     return true;
                 }

@@ -97,7 +97,7 @@ namespace Managed.IoT.Tools.Xpr
         }
         public override int GetHashCode()
         {
-           return (ToolId + CurrentData.GetHashCode());
+           return (ToolId);
         }
         public override string ToString()
         {

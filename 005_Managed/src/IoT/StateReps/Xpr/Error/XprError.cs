@@ -81,7 +81,7 @@ namespace Managed.IoT.StateReps.Xpr.Error
             var hashCode = 1991577953;
             hashCode = hashCode * -1521134295 + Id.GetHashCode();
             hashCode = hashCode * -1521134295 + ErrorClass.GetHashCode();
-            hashCode = hashCode * -1521134295 + Description == null ? 0 : EqualityComparer<string>.Default.GetHashCode(Description);
+            hashCode = hashCode * -1521134295 + (Description == null ? 0 : EqualityComparer<string>.Default.GetHashCode(Description));
             hashCode = hashCode * -1521134295 + Timestamp.GetHashCode();
             int smartErrorHashValue = 0;
             if (this.SmartErrors != null)

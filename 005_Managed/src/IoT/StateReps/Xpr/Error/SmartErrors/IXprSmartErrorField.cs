@@ -70,6 +70,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                    Units == measurement.Units &&
                    Value == measurement.Value &&
                    Limit == measurement.Limit &&
+                   SetPoint == measurement.SetPoint &&
                    ReferencePoint == measurement.ReferencePoint;
         }
 
@@ -135,7 +136,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
             var hash = 352654597;
             var endHash = hash;
 
-            for (int i = 0; i < this.State.Length; i += 2)
+            for (int i = 0; State != null && i < State.Length; i += 2)
             {
                 hash = ((hash << 5) + hash) ^ State[i];
                 if (i == State.Length - 1)
@@ -187,7 +188,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
             var hash = 436342009;
             var endHash = hash;
 
-            for (int i = 0; i < this.Version.Length; i += 2)
+            for (int i = 0; Version != null && i < Version.Length; i += 2)
             {
                 hash = ((hash << 5) + hash) ^ Version[i];
                 if (i == Version.Length - 1)

@@ -34,7 +34,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
 
         protected IXprSmartErrorField _lsbId(int smartData)
         {
-            return new IdXprSmartErrorField {Id = (smartData << 24) >> 24};
+            return new IdXprSmartErrorField {Id = smartData & 0xFF};
         }
 
         protected IXprSmartErrorField _Time(int smartData)
