@@ -65,9 +65,9 @@ namespace BrowserApplications.WebHelp
             }
             else
             {
-                var view = new BrowserApplicationClient();
-                view.UpdateUrl(url);
-                view.SetFocus();
+                var client = new BrowserApplicationClient();
+                client.UpdateUrl(url);
+                client.SetFocus();
             }
         }
     }
