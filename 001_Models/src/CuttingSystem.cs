@@ -38,10 +38,10 @@ namespace Models
         static CuttingSystem _instance;
         Watchdogs _watchdog;
         /// <summary>
-        /// _WDTimer drives the device watchdog; _TTTimer drives the sync cycle and is the one that
-        /// StartSync, StopSync and SetSyncTimerTick act on.
+        /// _watchdogTimer drives the device watchdog; _syncTimer drives the sync cycle and is the one
+        /// that StartSync, StopSync and SetSyncTimerTick act on.
         /// </summary>
-        Timer _WDTimer, _TTTimer;
+        Timer _watchdogTimer, _syncTimer;
         /// <summary>
         /// Sync interval in milliseconds, also sent to the controller inside SessionParams.
         /// </summary>
@@ -110,9 +110,9 @@ namespace Models
             _actions = new List<Action>();
             // Default of 1000 ms; SetSyncTimerTick may change it later, with 500 ms as the floor.
             _syncTime = 1000;
-            _TTTimer = new Timer(_syncTime);
-            _TTTimer.Elapsed += OnSyncTimer;
-            _TTTimer.Start();
+            _syncTimer = new Timer(_syncTime);
+            _syncTimer.Elapsed += OnSyncTimer;
+            _syncTimer.Start();
         }
 
         void InitializeStations(ICNC cnc)
@@ -145,9 +145,9 @@ namespace Models
 
         void InitializeWatchdogTimer()
         {
-            _WDTimer = new Timer(250);
-            _WDTimer.Elapsed += CheckWatchdogs;
-            _WDTimer.Start();
+            _watchdogTimer = new Timer(250);
+            _watchdogTimer.Elapsed += CheckWatchdogs;
+            _watchdogTimer.Start();
         }
 
         void CheckWatchdogs(Object sender, ElapsedEventArgs e)
@@ -158,8 +158,8 @@ namespace Models
             {
                 // Both timers stop before the controller is killed, so no further watchdog or sync
                 // tick runs while the dialog is open.
-                _WDTimer.Stop();
-                _TTTimer.Stop();
+                _watchdogTimer.Stop();
+                _syncTimer.Stop();
                 _cnc.Kill();
 
                 var frm = new System.Windows.Forms.Form()
@@ -199,12 +199,12 @@ namespace Models
 
         public void StartSync()
         {
-            _TTTimer.Start();
+            _syncTimer.Start();
         }
 
         public void StopSync()
         {
-            _TTTimer.Stop();
+            _syncTimer.Stop();
         }
 
         public void SetSyncTimerTick(double tick)
@@ -213,7 +213,7 @@ namespace Models
             // example, 200 gives 500 and 750.9 gives 750.
             if (tick >= 500) { _syncTime = (int)tick; }
             else _syncTime = 500;
-            _TTTimer.Interval = _syncTime;
+            _syncTimer.Interval = _syncTime;
 
             // The controller receives the same clamped interval as SessionParams.
             _cnc.Do(new SessionParams(_syncTime));
