@@ -346,8 +346,8 @@ namespace Models
         /// </summary>
         public void GetAssignedIO()
         {
-            bool locked1 = true;
-            bool locked2 = true;
+            bool inputsPending = true;
+            bool outputsPending = true;
             double counter = 0;
             Inputs.Clear();
             Outputs.Clear();
@@ -359,13 +359,13 @@ namespace Models
                 // accepts the surrounding spaces.
                 var list = ((Dictionary<string, object>)respObj.result)["AssignedInputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => int.Parse(x)).Select(x => (InputFunction)x).ToList();
                 AssignedInputs = list;
-                locked1 = false;
+                inputsPending = false;
             }));
 
             _cnc.Get(new AssignedOutputs((Response respObj) =>
             {
                 AssignedOutputs = ((Dictionary<string, object>)respObj.result)["AssignedOutputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).Select(x => (OutputFunction)int.Parse(x)).ToList();
-                locked2 = false;
+                outputsPending = false;
             }));
 
             // Sleeps at least once even when both replies have already arrived; counter counts
@@ -375,7 +375,7 @@ namespace Models
                 System.Threading.Thread.Sleep(500);
                 counter += 0.5;
             }
-            while ((locked1 | locked2) && (counter < 10));
+            while ((inputsPending | outputsPending) && (counter < 10));
         }
 
         /// <summary>
