@@ -357,8 +357,7 @@ namespace Models
                 // The result value is a comma-separated list of integers, each cast to
                 // InputFunction; for example, "3, 7" gives functions 3 and 7, and int.Parse
                 // accepts the surrounding spaces.
-                var list = ((Dictionary<string, object>)respObj.result)["AssignedInputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => int.Parse(x)).Select(x => (InputFunction)x).ToList();
-                AssignedInputs = list;
+                AssignedInputs = ((Dictionary<string, object>)respObj.result)["AssignedInputs"].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => int.Parse(x)).Select(x => (InputFunction)x).ToList();
                 inputsPending = false;
             }));
 
