@@ -33,18 +33,18 @@ namespace Models
 				if (!property.Name.Equals("Instance"))
 				{
 					// Check property type
-					Type attributeType = property.PropertyType;
+					Type propertyType = property.PropertyType;
 
 					// If the property is an ObservableCollection<T>, iterate over its items and synchronize
-					if (attributeType.IsGenericType &&
-							!attributeType.IsGenericTypeDefinition &&
-							attributeType.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>))
+					if (propertyType.IsGenericType &&
+							!propertyType.IsGenericTypeDefinition &&
+							propertyType.GetGenericTypeDefinition() == typeof(System.Collections.ObjectModel.ObservableCollection<>))
 					{
 						// Get property value
-						dynamic attribute = property.GetValue(this, null);
-						if (attribute != null)
+						dynamic value = property.GetValue(this, null);
+						if (value != null)
 						{
-							foreach (var item in attribute)
+							foreach (var item in value)
 							{
 								// IsSubclassOf is false for an item whose type is exactly
 								// Synchronizable, so such items are not synced.
@@ -62,12 +62,12 @@ namespace Models
 										((property.GetValue(this, null) as Dictionary<OutputFunction, OutputPoint>) != null))
 					{
 						// Get property value
-						dynamic attribute = property.GetValue(this, null);
-						if (attribute != null)
+						dynamic value = property.GetValue(this, null);
+						if (value != null)
 						{
 							// Only dictionary values are synced. A dictionary with any other key
 							// or value types fails both casts above and is not walked.
-							foreach (var item in attribute.Values)
+							foreach (var item in value.Values)
 							{
 								if (item.GetType().IsSubclassOf(typeof(Synchronizable)))
 								{
@@ -78,16 +78,16 @@ namespace Models
 							}
 						}
 					}
-					else if (attributeType.IsSubclassOf(typeof(Synchronizable)))
+					else if (propertyType.IsSubclassOf(typeof(Synchronizable)))
 					{
 						// Get property value
-						var attribute = property.GetValue(this, null);
+						var value = property.GetValue(this, null);
 						// A null property value is skipped rather than synced.
-						if (attribute != null)
+						if (value != null)
 						{
-							attribute.GetType()
+							value.GetType()
 										.GetMethod("Synchronize")
-										.Invoke(attribute, null);
+										.Invoke(value, null);
 						}
 
 					}
