@@ -3,8 +3,7 @@
  * field generator with an integer. The protected constructor fills the table once per instance, so
  * every derived instance holds its own copy. Codes whose errors carry no extra data map to a
  * single `_noSmartErrorData` entry with 0. Most other codes get a reading followed by its limit,
- * setpoint or reference, tagged 1 then 2. Error codes without a named enum member are written as
- * integer casts, so named members and raw numbers share one key space.
+ * setpoint or reference, tagged 1 then 2.
  */
 namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
 {
@@ -19,53 +18,52 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
         protected XprSmartErrorFieldFactory()
         {
             // The collection initializer calls `Dictionary.Add` for each entry, so a repeated key
-            // makes the constructor throw an `ArgumentException`. That includes a named member
-            // whose value equals one of the cast integers. Codes left out of the table have no key
+            // makes the constructor throw an `ArgumentException`. Codes left out of the table have no key
             // at all, which is different from mapping to `_noSmartErrorData`. Each list keeps the
             // order in which its pairs are written, and the integer can repeat within one list.
-            // For example, 719 holds `_msbToMeasurePercentage` 1, `_lsbToMeasurePercentage` 1 and
+            // For example, `MixPWM100` holds `_msbToMeasurePercentage` 1, `_lsbToMeasurePercentage` 1 and
             // `_MeasurePercentage` 2. The generators are read from `this` while the table is
             // built.
             this._xprSmartErrorGeneratorDictionary = new Dictionary<XprErrorEnum, List<Tuple<SmartErrorFieldGenerator,int>>>
                 {
                     {
                         //NO_ERROR
-                        (XprErrorEnum)(-1),
+                        XprErrorEnum.Unknown,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)500,
+                        XprErrorEnum.GCCToMainCANTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)501,
+                        XprErrorEnum.MixToMainCANTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)503,
+                        XprErrorEnum.TCCToMainCANTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)504,
+                        XprErrorEnum.Ch1ToMainCANTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)505,
+                        XprErrorEnum.Ch2ToMainCANTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
@@ -379,35 +377,35 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)574,
+                        XprErrorEnum.StartRemovedPreflow,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)575,
+                        XprErrorEnum.StartRemovedIgnite,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)576,
+                        XprErrorEnum.StartRemovedPilot,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)577,
+                        XprErrorEnum.StartRemovedRampUp,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)580,
+                        XprErrorEnum.OverTempInd1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -415,7 +413,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)581,
+                        XprErrorEnum.OverTempInd2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -423,7 +421,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)582,
+                        XprErrorEnum.OverTempInd3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -431,7 +429,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)583,
+                        XprErrorEnum.OverTempInd4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -439,7 +437,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)584,
+                        XprErrorEnum.OverTempInd5,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -447,7 +445,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)585,
+                        XprErrorEnum.OverTempInd6,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -455,7 +453,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)586,
+                        XprErrorEnum.OverTempXfmr,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -463,7 +461,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)587,
+                        XprErrorEnum.OverTempCoolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureTemperature, 1),
@@ -471,42 +469,42 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)588,
+                        XprErrorEnum.FanTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)600,
+                        XprErrorEnum.NoTCCFound,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)601,
+                        XprErrorEnum.NoChopper1Found,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)602,
+                        XprErrorEnum.NoGCCFound,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)604,
+                        XprErrorEnum.NoChopper2Found,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)610,
+                        XprErrorEnum.Ch1TorchProtectChA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -514,7 +512,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)611,
+                        XprErrorEnum.Ch1TorchProtectChB,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -522,7 +520,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)612,
+                        XprErrorEnum.Ch2TorchProtectChA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -530,7 +528,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)613,
+                        XprErrorEnum.Ch2TorchProtectChB,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -538,7 +536,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)614,
+                        XprErrorEnum.Ch3TorchProtectChA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -546,7 +544,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)615,
+                        XprErrorEnum.Ch3TorchProtectChB,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmpSecond, 1),
@@ -554,7 +552,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)620,
+                        XprErrorEnum.ArcstretchDetected,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePercentage, 1),
@@ -562,7 +560,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)621,
+                        XprErrorEnum.OverVoltageDCBus,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -570,7 +568,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)622,
+                        XprErrorEnum.UnderVoltageDCBus,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -578,7 +576,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)623,
+                        XprErrorEnum.Ch1DCAtIdle,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -586,7 +584,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)624,
+                        XprErrorEnum.Ch2DCAtIdle,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -594,7 +592,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)625,
+                        XprErrorEnum.Ch3DCAtIdle,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -602,7 +600,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)626,
+                        XprErrorEnum.NoDCOutputCh1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -610,7 +608,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)627,
+                        XprErrorEnum.NoDCOutputCh2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -618,7 +616,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)628,
+                        XprErrorEnum.NoDCOutputCh3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -626,7 +624,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)631,
+                        XprErrorEnum.DCAtWaitStart,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -634,49 +632,49 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)640,
+                        XprErrorEnum.NoError,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)642,
+                        XprErrorEnum.SystemPowered,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)643,
+                        XprErrorEnum.NoProcessLoaded,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)645,
+                        XprErrorEnum.SystemIsOff,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)646,
+                        XprErrorEnum.SystemTurnedOff,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)647,
+                        XprErrorEnum.ProcessSelected,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._ProcessID, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)652,
+                        XprErrorEnum.BlockDefOverLimit,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._BlockType, 1),
@@ -684,7 +682,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)653,
+                        XprErrorEnum.BlockTimeOverLimit,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._BlockType, 1),
@@ -692,7 +690,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)654,
+                        XprErrorEnum.Ch1ArcOnTimeout,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Time, 1),
@@ -700,14 +698,14 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)655,
+                        XprErrorEnum.DCDuringPreflow,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Flags, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)656,
+                        XprErrorEnum.DefaultCase,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -715,7 +713,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)657,
+                        XprErrorEnum.BadBlockType,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._BlockType, 1),
@@ -723,7 +721,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)658,
+                        XprErrorEnum.BlockDefUnderLimit,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._BlockType, 1),
@@ -731,7 +729,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)659,
+                        XprErrorEnum.StateDurUnderLimit,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -739,161 +737,161 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)660,
+                        XprErrorEnum.ThermistorFaultInd1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)661,
+                        XprErrorEnum.ThermistorFaultInd2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)662,
+                        XprErrorEnum.ThermistorFaultInd3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)663,
+                        XprErrorEnum.ThermistorFaultInd4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)664,
+                        XprErrorEnum.ThermistorFaultInd5,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)665,
+                        XprErrorEnum.ThermistorFaultInd6,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)666,
+                        XprErrorEnum.ThermistorFaultXfmr,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)667,
+                        XprErrorEnum.ThermistorFaultCh1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)668,
+                        XprErrorEnum.ThermistorFaultCh2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)669,
+                        XprErrorEnum.ThermistorFaultCh3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)670,
+                        XprErrorEnum.ThermistorFaultCoolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)671,
+                        XprErrorEnum.NoThermistorInd1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)672,
+                        XprErrorEnum.NoThermistorInd2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)673,
+                        XprErrorEnum.NoThermistorInd3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)674,
+                        XprErrorEnum.NoThermistorInd4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)675,
+                        XprErrorEnum.NoThermistorInd5,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)676,
+                        XprErrorEnum.NoThermistorInd6,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)677,
+                        XprErrorEnum.NoThermistorXfmr,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)678,
+                        XprErrorEnum.NoThermistorCh1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)679,
+                        XprErrorEnum.NoThermistorCh2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)680,
+                        XprErrorEnum.NoThermistorCh3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)681,
+                        XprErrorEnum.NoThermistorcoolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)691,
+                        XprErrorEnum.NodeReset,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._ResetInfo, 1),
@@ -901,7 +899,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)695,
+                        XprErrorEnum.LowInletH2Mix,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -909,7 +907,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)696,
+                        XprErrorEnum.LowInletArMix,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -917,7 +915,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)697,
+                        XprErrorEnum.LowInletN2Mix,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -925,14 +923,14 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)699,
+                        XprErrorEnum.MixFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Fault, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)700,
+                        XprErrorEnum.GasInletF5GCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -940,7 +938,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)701,
+                        XprErrorEnum.LowInletH2OGCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -948,7 +946,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)702,
+                        XprErrorEnum.ShieldGasInletN2TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -956,7 +954,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)703,
+                        XprErrorEnum.ShieldGasInletO2TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -964,7 +962,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)704,
+                        XprErrorEnum.ShieldGasInletAirTCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -972,7 +970,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)705,
+                        XprErrorEnum.ShieldGasInletArTCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -980,7 +978,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)706,
+                        XprErrorEnum.NoSensorP1TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -988,7 +986,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)707,
+                        XprErrorEnum.NoSensorP2TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -996,7 +994,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)708,
+                        XprErrorEnum.NoSensorP3TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1004,7 +1002,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)709,
+                        XprErrorEnum.NoSensorP4TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1012,7 +1010,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)710,
+                        XprErrorEnum.NoSensorP5TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1020,7 +1018,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)711,
+                        XprErrorEnum.NoSensorP14TCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1028,7 +1026,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)712,
+                        XprErrorEnum.NoSensorP6GCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1036,7 +1034,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)713,
+                        XprErrorEnum.NoSensorP7GCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1044,7 +1042,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)714,
+                        XprErrorEnum.NoSensorP8GCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1052,7 +1050,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)715,
+                        XprErrorEnum.NoSensorP9GCC,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1),
@@ -1060,14 +1058,14 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)716,
+                        XprErrorEnum.SetProcessDenied,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._ProcessDeniedInfo, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)717,
+                        XprErrorEnum.LowVoltageMix,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -1075,7 +1073,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)718,
+                        XprErrorEnum.HighVoltageMix,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -1083,7 +1081,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)719,
+                        XprErrorEnum.MixPWM100,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._msbToMeasurePercentage, 1),
@@ -1092,7 +1090,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)720,
+                        XprErrorEnum.MixP21ToPin,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._msbToMeasurePressure, 1),
@@ -1102,140 +1100,140 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)721,
+                        XprErrorEnum.MixChecksum,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)722,
+                        XprErrorEnum.MixFlowCal,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)723,
+                        XprErrorEnum.MixPressureCal,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)724,
+                        XprErrorEnum.MixI2C1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)725,
+                        XprErrorEnum.MixI2C2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)726,
+                        XprErrorEnum.MixsystemClock,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)727,
+                        XprErrorEnum.InvalidTempChopper1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)728,
+                        XprErrorEnum.InvalidTempChopper2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)729,
+                        XprErrorEnum.InvalidTempChopper3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._Count, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)730,
+                        XprErrorEnum.SolenoidErrorV1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)733,
+                        XprErrorEnum.SolenoidErrorV4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)734,
+                        XprErrorEnum.SolenoidErrorV5,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)735,
+                        XprErrorEnum.SolenoidErrorV6,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)736,
+                        XprErrorEnum.SolenoidErrorV7,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)737,
+                        XprErrorEnum.SolenoidErrorV8,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)738,
+                        XprErrorEnum.SolenoidErrorV9,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)739,
+                        XprErrorEnum.SolenoidErrorV10,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)740,
+                        XprErrorEnum.SolenoidErrorV11,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)741,
+                        XprErrorEnum.SolenoidErrorV12,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)742,
+                        XprErrorEnum.MixI2C1Warning,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -1243,7 +1241,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)743,
+                        XprErrorEnum.MixI2C2Warning,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._SystemState, 1),
@@ -1251,7 +1249,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)744,
+                        XprErrorEnum.LowSpeedMagFan1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1259,7 +1257,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)745,
+                        XprErrorEnum.LowSpeedMagFan2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1267,7 +1265,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)746,
+                        XprErrorEnum.LowSpeedMagFan3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1275,7 +1273,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)747,
+                        XprErrorEnum.LowSpeedMagFan4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1283,7 +1281,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)748,
+                        XprErrorEnum.LowSpeedHxFan1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1291,7 +1289,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)749,
+                        XprErrorEnum.LowSpeedHxFan2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1299,7 +1297,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)750,
+                        XprErrorEnum.LowSpeedHxFan3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1307,7 +1305,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)751,
+                        XprErrorEnum.LowSpeedHxFan4,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureRPM, 1),
@@ -1315,7 +1313,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)752,
+                        XprErrorEnum.PhaseFaultCh1,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1323,7 +1321,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)753,
+                        XprErrorEnum.PhaseFaultCh2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1331,7 +1329,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)754,
+                        XprErrorEnum.PhaseFaultCh3,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1339,21 +1337,21 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)755,
+                        XprErrorEnum.LowLevelCoolant,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)756,
+                        XprErrorEnum.LeakTestResults,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._LeakTestResults, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)757,
+                        XprErrorEnum.DCWorkExceedsLimit,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureAmps, 1),
@@ -1361,7 +1359,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)758,
+                        XprErrorEnum.Main24VDip,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1),
@@ -1369,49 +1367,49 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)759,
+                        XprErrorEnum.GCC24VBusLow,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasureVolts, 1)
                             }
                     },
                     {
-                        (XprErrorEnum)763,
+                        XprErrorEnum.CoolantSolenoidFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)764,
+                        XprErrorEnum.MainContactorFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)765,
+                        XprErrorEnum.InrushContactorFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)766,
+                        XprErrorEnum.PumpEnableFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)767,
+                        XprErrorEnum.RemoteRelayFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)768,
+                        XprErrorEnum.GasInletO2LineA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator, int>(this._msbToMeasurePressure, 1),
@@ -1420,7 +1418,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)769,
+                        XprErrorEnum.GasInletArgonLineB,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._msbToMeasurePressure, 1),
@@ -1429,7 +1427,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)770,
+                        XprErrorEnum.GasInletN2LineB,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._msbToMeasurePressure, 1),
@@ -1438,7 +1436,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)771,
+                        XprErrorEnum.GasInletAirLineA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._msbToMeasurePressure, 1),
@@ -1447,7 +1445,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)772,
+                        XprErrorEnum.HighInletLineA,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -1455,14 +1453,14 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)773,
+                        XprErrorEnum.SystemRevertedToVWI,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)774,
+                        XprErrorEnum.P5ToP2,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._MeasurePressure, 1),
@@ -1470,7 +1468,7 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)775,
+                        XprErrorEnum.NodeUpdate,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._lsbMajorRev, 1),
@@ -1480,21 +1478,21 @@ namespace Managed.IoT.StateReps.Xpr.Error.SmartErrors
                             }
                     },
                     {
-                        (XprErrorEnum)776,
+                        XprErrorEnum.WiFiReset,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)777,
+                        XprErrorEnum.PilotRelayFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
                             }
                     },
                     {
-                        (XprErrorEnum)778,
+                        XprErrorEnum.HighVoltageRelayFault,
                         new List<Tuple<SmartErrorFieldGenerator, int>>
                             {
                                 new Tuple<SmartErrorFieldGenerator,int>(this._noSmartErrorData, 0)
