@@ -4,7 +4,7 @@ using Managed.IoT.Publishers;
 using Managed.IoT.Publishers.Events.Tools;
 using Managed.IoT.StateReps.Utillities;
 using Managed.IoT.StateReps.Xpr.Error;
-using Managed.IoT.StateReps.Xpr.Gasline;
+using Managed.IoT.StateReps.Xpr.GasLine;
 using Managed.IoT.Tools.Xpr.Error.SmartErrors;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

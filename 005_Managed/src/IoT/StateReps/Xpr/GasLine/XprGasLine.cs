@@ -1,9 +1,8 @@
-using Managed.IoT.StateReps.Xpr.GasLine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.ComponentModel;
 
-namespace Managed.IoT.StateReps.Xpr.Gasline
+namespace Managed.IoT.StateReps.Xpr.GasLine
 {
     public class XprGasLine
     {
