@@ -2,7 +2,7 @@ using Managed.IoT.Converters;
 using Managed.IoT.Process.Emissions;
 using Managed.IoT.Publishers;
 using Managed.IoT.Publishers.Events.Tools;
-using Managed.IoT.StateReps.Utillities;
+using Managed.IoT.StateReps.Utilities;
 using Managed.IoT.StateReps.Xpr.Error;
 using Managed.IoT.StateReps.Xpr.GasLine;
 using Managed.IoT.Tools.Xpr.Error.SmartErrors;

@@ -2,7 +2,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Managed.IoT.StateReps.Utillities
+namespace Managed.IoT.StateReps.Utilities
 {
     public class FixedSizedQueue<T> : ConcurrentQueue<T>
     {

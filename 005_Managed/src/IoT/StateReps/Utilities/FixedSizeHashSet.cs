@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Managed.IoT.StateReps.Utillities
+namespace Managed.IoT.StateReps.Utilities
 {
     public class FixedSizeHashSet<T> : HashSet<T>
     {
