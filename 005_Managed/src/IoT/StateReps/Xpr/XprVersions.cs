@@ -47,13 +47,13 @@ namespace Managed.IoT.StateReps.Xpr
         {
             Ch1 = new XprRevision(FirmwareFileIdentificatorEnum.Chopper);
             Ch2 = new XprRevision(FirmwareFileIdentificatorEnum.Chopper);
-            publisherDispatcher.RegisterEventProvider((IEventProvider)Ch1);
+            publisherDispatcher.RegisterEventProvider(Ch1);
             Gcc = new XprRevision(FirmwareFileIdentificatorEnum.GasConsole);
-            publisherDispatcher.RegisterEventProvider((IEventProvider)Gcc);
+            publisherDispatcher.RegisterEventProvider(Gcc);
             Main = new XprRevision(FirmwareFileIdentificatorEnum.MainControl);
-            publisherDispatcher.RegisterEventProvider((IEventProvider)Main);
+            publisherDispatcher.RegisterEventProvider(Main);
             Tcc = new XprRevision(FirmwareFileIdentificatorEnum.TorchConsole);
-            publisherDispatcher.RegisterEventProvider((IEventProvider)Tcc);
+            publisherDispatcher.RegisterEventProvider(Tcc);
             Pdb = "0";
             Wifi = 0;
         }
