@@ -396,7 +396,7 @@ namespace Managed.IoT.StateReps.Xpr
             else
             {
                 int errorData = (int)CurrentData[PSParameter.DP_ActiveError1 + errorNum];
-                if (errorData != 0 && errorData != 640)
+                if (errorData != 0 && errorData != (int)Cs.XprErrorEnum.NoError)
                 {
                     error = XprErrorFactory.CreateError(
                         errorData,
