@@ -2,9 +2,9 @@ using Managed.IoT.Converters;
 using Managed.IoT.Process.Emissions;
 using Managed.IoT.Publishers;
 using Managed.IoT.Publishers.Events.Tools;
-using Managed.IoT.StateReps.Utillities;
+using Managed.IoT.StateReps.Utilities;
 using Managed.IoT.StateReps.Xpr.Error;
-using Managed.IoT.StateReps.Xpr.Gasline;
+using Managed.IoT.StateReps.Xpr.GasLine;
 using Managed.IoT.Tools.Xpr.Error.SmartErrors;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -396,7 +396,7 @@ namespace Managed.IoT.StateReps.Xpr
             else
             {
                 int errorData = (int)CurrentData[PSParameter.DP_ActiveError1 + errorNum];
-                if (errorData != 0 && errorData != 640)
+                if (errorData != 0 && errorData != (int)Cs.XprErrorEnum.NoError)
                 {
                     error = XprErrorFactory.CreateError(
                         errorData,
