@@ -30,7 +30,7 @@ namespace Managed.IoT.Tools
                 [PSParameter.SP_MinorChopper2Rev] = d => ((XprVersions)_xprStateRepresentation.Versions).Ch2.Minor = (int)d,
                 [PSParameter.SP_ProcessDatabaseRev] = d => ((XprVersions)_xprStateRepresentation.Versions).Pdb = (string)d,
                 [PSParameter.SP_Wifi_Mac] = d => _xprStateRepresentation.MacAddress = (string)d,
-                [PSParameter.SP_MaxParams] = d => _xprStateRepresentation.SystemState = (string)d,
+                [PSParameter.DP_SystemState] = d => _xprStateRepresentation.SystemState = (string)d,
                 [PSParameter.DP_Chopper1BusVoltage] = d => _xprStateRepresentation.Chopper1.BusV = (double)d,
                 [PSParameter.DP_Chopper1ArcVoltage] = d => _xprStateRepresentation.Chopper1.ArcV = (double)d,
                 [PSParameter.DP_Chopper1DCOut] = d => _xprStateRepresentation.Chopper1.Out = (int)d,
@@ -109,7 +109,7 @@ namespace Managed.IoT.Tools
                 [PSParameter.DP_Inductor6Temp] = d => _xprStateRepresentation.Temps.Ind6 = (double)d,
                 [PSParameter.DP_LineAInlet] = d => _xprStateRepresentation.LineA.In = (int)d,
                 [PSParameter.DP_LineBInlet] = d => _xprStateRepresentation.LineB.In = (int)d,
-                [PSParameter.DP_MaxParams] = d => ((XprChopper)_xprStateRepresentation.Chopper1).Set = (int)d,
+                [PSParameter.PP_CurrentSetpoint] = d => ((XprChopper)_xprStateRepresentation.Chopper1).Set = (int)d,
             };
         }
         public void ConvertData(PSParameter parameter, dynamic data)
@@ -124,9 +124,9 @@ namespace Managed.IoT.Tools
                     _mappingdict[parameter](DefaultDataConverter(data));
             }
 
-            if ((int)parameter >= 204 && (int)parameter <= 331)
+            if (parameter >= PSParameter.DP_PastError1 && parameter <= PSParameter.DP_PastError32Smart2)
                 this._xprStateRepresentation.ErrorHistoryParameterUpdate(parameter, data, this._tool.MultimailboxMode);
-            else if ((int)parameter >= 351 && (int)parameter <= 478)
+            else if (parameter >= PSParameter.DP_ActiveError1 && parameter <= PSParameter.DP_ActiveError32Smart2)
                 this._xprStateRepresentation.ActiveErrorParameterUpdate(parameter, data, this._tool.MultimailboxMode);
 
         }
@@ -240,7 +240,7 @@ namespace Managed.IoT.Tools
         private static Dictionary<PSParameter, Func<int, object>> _dataConverterLookupTable = new Dictionary<PSParameter, Func<int, object>>
         {
             {PSParameter.DP_SystemType, SystemTypeConverter },
-            {PSParameter.SP_MaxParams, SystemStateConverter },
+            {PSParameter.DP_SystemState, SystemStateConverter },
             {PSParameter.DP_IO, IntToBinaryStringConverter16 },
             {PSParameter.DP_ValveStates, IntToBinaryStringConverter },
             {PSParameter.DP_LineAType, GasTypeConverter },
