@@ -94,8 +94,8 @@ namespace Managed.IoT.Tools
                         Description = ((Tuple<int, string>)d).Item2,
                     };
                 },
-                [PSParameter.DP_Chopper1Temp] = d =>((XprChopper)_xprStateRepresentation.Chopper1).Temp = (double)d,
-                [PSParameter.DP_Chopper2Temp] = d => ((XprChopper)_xprStateRepresentation.Chopper2).Temp = (double)d,
+                [PSParameter.DP_Chopper1Temp] = d =>_xprStateRepresentation.Chopper1.Temp = (double)d,
+                [PSParameter.DP_Chopper2Temp] = d => _xprStateRepresentation.Chopper2.Temp = (double)d,
                 [PSParameter.DP_CoolantFlow] = d => _xprStateRepresentation.CoolantFlow = (double)d,
                 [PSParameter.DP_CoolantTemp] = d => _xprStateRepresentation.CoolantTemp = (double)d,
                 [PSParameter.DP_TransformerTemp] = d => _xprStateRepresentation.Temps.Xfmr = (double)d,
@@ -109,7 +109,7 @@ namespace Managed.IoT.Tools
                 [PSParameter.DP_Inductor6Temp] = d => _xprStateRepresentation.Temps.Ind6 = (double)d,
                 [PSParameter.DP_LineAInlet] = d => _xprStateRepresentation.LineA.In = (int)d,
                 [PSParameter.DP_LineBInlet] = d => _xprStateRepresentation.LineB.In = (int)d,
-                [PSParameter.PP_CurrentSetpoint] = d => ((XprChopper)_xprStateRepresentation.Chopper1).Set = (int)d,
+                [PSParameter.PP_CurrentSetpoint] = d => _xprStateRepresentation.Chopper1.Set = (int)d,
             };
         }
         public void ConvertData(PSParameter parameter, dynamic data)
@@ -159,11 +159,11 @@ namespace Managed.IoT.Tools
         }
         private static object ScaleDownBy10Converter(int data)
         {
-            return ((double)data / 10.0);
+            return (data / 10.0);
         }
         private static object ScaleDownBy100Converter(int data)
         {
-            return ((double)data / 100.0);
+            return (data / 100.0);
         }
         private static object MajorVersionConverterer(int data)
         {

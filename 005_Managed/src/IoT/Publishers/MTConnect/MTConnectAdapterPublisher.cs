@@ -51,7 +51,7 @@ namespace Managed.IoT.Publishers.MTConnect
 			{XPR300ErrorClass.DefaultCase,	Condition.Level.UNAVAILABLE}
 		};
 		public MTConnectAdapterPublisher(string serialNumber, string deviceName = _deviceName) :
-			this(serialNumber, deviceName, new MTConnectAdapter(7878, true) as IAdapter)
+			this(serialNumber, deviceName, new MTConnectAdapter(7878, true))
 		{
 		}
 		public MTConnectAdapterPublisher(string serialNumber, string deviceName, IAdapter adapter)
