@@ -433,8 +433,8 @@ namespace Managed.IoT.Tools.Xpr.Error.SmartErrors {
             string smartErrorLog = "";
             string current_string;
 
-            int product;
-            int product_type;
+            XprSmartErrorNodeUpdateResult result;
+            XprSmartErrorNodeUpdateTarget target;
             int product_rev;
             int caller = smartError1;
             int code = smartError2;
@@ -617,23 +617,23 @@ namespace Managed.IoT.Tools.Xpr.Error.SmartErrors {
                     sprintf(out smartErrorLog, "inlet:%dpsi ref:%dpsi", caller, code);
                     break;
                 case Managed.Cs.XprErrorEnum.SetProcessDenied:
-                    switch (caller) {
-                        case 1:
+                    switch ((XprSmartErrorSetProcessDenied)caller) {
+                        case XprSmartErrorSetProcessDenied.PIDInvalid:
                             sprintf(out smartErrorLog, "invalid id");
                             break;
-                        case 2:
+                        case XprSmartErrorSetProcessDenied.InvalidUser:
                             sprintf(out smartErrorLog, "invalid user");
                             break;
-                        case 3:
+                        case XprSmartErrorSetProcessDenied.InvalidUserSource:
                             sprintf(out smartErrorLog, "invalid user source");
                             break;
-                        case 4:
+                        case XprSmartErrorSetProcessDenied.InvalidPID:
                             sprintf(out smartErrorLog, "invalid process");
                             break;
-                        case 5:
+                        case XprSmartErrorSetProcessDenied.NotAllowedOrSystemNotReady:
                             sprintf(out smartErrorLog, "not allowed");
                             break;
-                        case 6:
+                        case XprSmartErrorSetProcessDenied.NotSupported:
                             sprintf(out smartErrorLog, "not supported");
                             break;
                         default:
@@ -742,71 +742,71 @@ namespace Managed.IoT.Tools.Xpr.Error.SmartErrors {
                 
                 case Managed.Cs.XprErrorEnum.NodeUpdate:
                     sprintf(out smartErrorLog, "");
-                    product_type = (caller >> 12) & (0x0f);
-                    product = (caller >> 8) & (0x0f);
+                    target = (XprSmartErrorNodeUpdateTarget)((caller >> 12) & (0x0f));
+                    result = (XprSmartErrorNodeUpdateResult)((caller >> 8) & (0x0f));
                     product_rev = caller & (0xff);
-                    switch (product_type) {
-                        case 0x00:
+                    switch (target) {
+                        case XprSmartErrorNodeUpdateTarget.Unknown:
                             smartErrorLog += "unknown ";
                             break;
-                        case 0x01:
+                        case XprSmartErrorNodeUpdateTarget.MainControl:
                             smartErrorLog += "main ";
                             break;
-                        case 0x02:
+                        case XprSmartErrorNodeUpdateTarget.TCC:
                             smartErrorLog += "tcc ";
                             break;
-                        case 0x03:
+                        case XprSmartErrorNodeUpdateTarget.GCC:
                             smartErrorLog += "gcc ";
                             break;
-                        case 0x04:
+                        case XprSmartErrorNodeUpdateTarget.Chopper1:
                             smartErrorLog += "ch1 ";
                             break;
-                        case 0x05:
+                        case XprSmartErrorNodeUpdateTarget.Chopper1And2:
                             smartErrorLog += "ch1 ch2 ";
                             break;
-                        case 0x06:
+                        case XprSmartErrorNodeUpdateTarget.Chopper1And2And3:
                             smartErrorLog += "ch1 ch2 ch3 ";
                             break;
-                        case 0x07:
+                        case XprSmartErrorNodeUpdateTarget.BootMainControl:
                             smartErrorLog += "boot main ";
                             break;
-                        case 0x08:
+                        case XprSmartErrorNodeUpdateTarget.BootTCC:
                             smartErrorLog += "boot tcc ";
                             break;
-                        case 0x09:
+                        case XprSmartErrorNodeUpdateTarget.BootGCC:
                             smartErrorLog += "boot gcc ";
                             break;
-                        case 0x0a:
+                        case XprSmartErrorNodeUpdateTarget.BootChopper1:
                             smartErrorLog += "boot ch1 ";
                             break;
-                        case 0x0b:
+                        case XprSmartErrorNodeUpdateTarget.BootChopper1And2:
                             smartErrorLog += "boot ch1 ch2 ";
                             break;
-                        case 0x0c:
+                        case XprSmartErrorNodeUpdateTarget.BootChopper1And2And3:
                             smartErrorLog += "boot ch1 ch2 ch3 ";
                             break;
                     }
-                    switch (product) {
-                        case 0x00:
+                    switch (result) {
+                        case XprSmartErrorNodeUpdateResult.Success:
                             smartErrorLog += "success ";
                             break;
-                        case 0x01:
+                        case XprSmartErrorNodeUpdateResult.BoundaryError:
                             smartErrorLog += "boundary error";
                             break;
-                        case 0x02:
+                        case XprSmartErrorNodeUpdateResult.ByteCountError:
                             smartErrorLog += "byte count error";
                             break;
-                        case 0x03:
+                        case XprSmartErrorNodeUpdateResult.ChecksumError:
                             smartErrorLog += "checksum error";
                             break;
-                        case 0x04:
+                        case XprSmartErrorNodeUpdateResult.TimeoutError:
                             smartErrorLog += "timeout error";
                             break;
-                        case 0x05:
+                        case XprSmartErrorNodeUpdateResult.TargetError:
                             smartErrorLog += "target error";
                             break;
                     };
-                    if (product == 0) {
+                    if (result == XprSmartErrorNodeUpdateResult.Success) {
                         sprintf(out current_string, "%c ", (char)product_rev);
                         smartErrorLog += current_string;
                         sprintf(out current_string, "%d", code);
