@@ -300,7 +300,7 @@ namespace Managed
             //In Names and values below, the names match /Managed/tools/XPR.cs, the values however match (1-based indexing) Xpr/COMMON/Value/XPR_SharedMem_Definitions.h
             if (requestedDataType.Equals("XPR"))
             {
-                PSParameter processNote = PSParameter.SP_Begin;
+                PSParameter parameter = PSParameter.SP_Begin;
                 if (requestString == "FieldBusNetworkState")
                 {
                     reply = CuttingSystemInfo.FieldBusNetworkState.ToString();
@@ -308,11 +308,11 @@ namespace Managed
                 else if (requestString == "ActiveErrors")
                 {
                     reply = new List<object>();
-                    if (Enum.TryParse("DP_" + requestString, out processNote))
+                    if (Enum.TryParse("DP_" + requestString, out parameter))
                     {
-                        for (var bitwise = 1; bitwise <= 8; bitwise++)
+                        for (var errorNumber = 1; errorNumber <= 8; errorNumber++)
                         {
-                            ((List<object>)reply).Add(ToolUpdate(stationId, processNote + bitwise));
+                            ((List<object>)reply).Add(ToolUpdate(stationId, parameter + errorNumber));
                         }
                     } 
                 }
@@ -332,20 +332,20 @@ namespace Managed
                         }
                     }
                 }
-                else if(Enum.TryParse("SP_Major" + requestString, out processNote))
+                else if(Enum.TryParse("SP_Major" + requestString, out parameter))
                 {
                     reply = new List<object>();
-                    ((List<object>) reply).Add(ToolUpdate(stationId, processNote));
-                    if (Enum.TryParse("SP_Minor" + requestString, out processNote))
+                    ((List<object>) reply).Add(ToolUpdate(stationId, parameter));
+                    if (Enum.TryParse("SP_Minor" + requestString, out parameter))
                     {
-                        ((List<object>) reply).Add(ToolUpdate(stationId, processNote));
+                        ((List<object>) reply).Add(ToolUpdate(stationId, parameter));
                     }
                 }
-                else if((Enum.TryParse("DP_" + requestString, out processNote)) ||
-                        (Enum.TryParse("SP_" + requestString, out processNote)))
+                else if((Enum.TryParse("DP_" + requestString, out parameter)) ||
+                        (Enum.TryParse("SP_" + requestString, out parameter)))
                 {
-                    reply = ToolUpdate(stationId, processNote);
-                    if (processNote == PSParameter.DP_Process)
+                    reply = ToolUpdate(stationId, parameter);
+                    if (parameter == PSParameter.DP_Process)
                     {
                         var processRow = new ProcessDataRowConnection();
                         string processName = processRow.GetProcessName((int)reply);
@@ -509,7 +509,7 @@ namespace Managed
             var timeoutSource = new CancellationTokenSource(Properties.Settings.Default.AllowEtherCATToAttemptUpdateToFirmwareVersionsForMilliseconds);
             var verifyTask = new Task<Dictionary<ToolSelections, string>>(() =>
             {
-                var shouldSendNEtherCATNoResponse = false;
+                var shouldSendEtherCATNoResponse = false;
                 var foldersInstalled = new Dictionary<ToolSelections, string>();
                 while (!timeoutSource.IsCancellationRequested)
                 {
@@ -517,17 +517,17 @@ namespace Managed
                     {
                         foldersInstalled = new Dictionary<ToolSelections, string>(
                             _firmwareVersionAssessor.FoldersToMakeToolFirmwareCurrent(CuttingSystemInfo.Tools));
-                        shouldSendNEtherCATNoResponse = false;
+                        shouldSendEtherCATNoResponse = false;
                         break;
                     }
                     catch (FirmwareVersionNotFromEtherCATException)
                     {
-                        shouldSendNEtherCATNoResponse = true;
+                        shouldSendEtherCATNoResponse = true;
                         continue;
                     }
                 }
 
-                if (shouldSendNEtherCATNoResponse)
+                if (shouldSendEtherCATNoResponse)
                 {
                     foldersInstalled.Add(ToolSelections.NONE, "NO_RESPONSE");
                 }
