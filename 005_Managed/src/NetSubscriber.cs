@@ -178,31 +178,31 @@ namespace Managed
                 return;
             }
 
-            var replyMsg = (EcatSlaveDiagnostics)RawSerial.Deserialize(data, typeof(EcatSlaveDiagnostics));
+            var slaveDiagnostics = (EcatSlaveDiagnostics)RawSerial.Deserialize(data, typeof(EcatSlaveDiagnostics));
 
-            EcatSlaveDiagnosticsEvent?.Invoke(this, new EcatSlaveDiagnosticsEventArgs(replyMsg));
+            EcatSlaveDiagnosticsEvent?.Invoke(this, new EcatSlaveDiagnosticsEventArgs(slaveDiagnostics));
             
             lock (_cacheLock)
             {
-                _ecatSlaveDiagnostics[replyMsg.SlaveNumber] = replyMsg;
+                _ecatSlaveDiagnostics[slaveDiagnostics.SlaveNumber] = slaveDiagnostics;
             }
-            var topic = $"ec/{replyMsg.GetType().Name}/data/rtos/slave/{replyMsg.SlaveNumber}";
-            var serializedData = JsonConvert.SerializeObject(replyMsg, Formatting.Indented);
+            var topic = $"ec/{slaveDiagnostics.GetType().Name}/data/rtos/slave/{slaveDiagnostics.SlaveNumber}";
+            var serializedData = JsonConvert.SerializeObject(slaveDiagnostics, Formatting.Indented);
             PublishMqtt(topic, serializedData);
         }
 
         private void OnEcatSlaveInformation(byte[] data)
         {
-            var replyMsg = EcatSlaveInfo.Deserialize(data);
+            var slaveInfo = EcatSlaveInfo.Deserialize(data);
 
-            EcatSlaveInfoEvent?.Invoke(this, new EcatSlaveInfoEventArgs(replyMsg));
+            EcatSlaveInfoEvent?.Invoke(this, new EcatSlaveInfoEventArgs(slaveInfo));
             
             lock (_cacheLock)
             {
-                _ecatSlaveInfo[replyMsg.SlaveNumber] = replyMsg;
+                _ecatSlaveInfo[slaveInfo.SlaveNumber] = slaveInfo;
             }
-            var topic = $"ec/{replyMsg.GetType().Name}/data/rtos/slave/{replyMsg.SlaveNumber}";
-            var serializedData = JsonConvert.SerializeObject(replyMsg, Formatting.Indented);
+            var topic = $"ec/{slaveInfo.GetType().Name}/data/rtos/slave/{slaveInfo.SlaveNumber}";
+            var serializedData = JsonConvert.SerializeObject(slaveInfo, Formatting.Indented);
             PublishMqtt(topic, serializedData);
         }
 
