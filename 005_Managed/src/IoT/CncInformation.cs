@@ -129,17 +129,17 @@ namespace Managed.IoT
             switch (mode)
             {
                 case CutMode.Laser:
-                    CutModeState = ((LaserCutLogicState)(0 + state)).ToString();
+                    CutModeState = ((LaserCutLogicState)state).ToString();
                     break;
                 case CutMode.OxyFuel:
-                    CutModeState = ((OxyFuelCutLogicState)(0 + state)).ToString();
+                    CutModeState = ((OxyFuelCutLogicState)state).ToString();
                     break;
                 case CutMode.Plasma:
                 case CutMode.Plasma2:
-                    CutModeState = ((PlasmaCutLogicState)(0 + state)).ToString();
+                    CutModeState = ((PlasmaCutLogicState)state).ToString();
                     break;
                 case CutMode.WaterJet:
-                    CutModeState = ((WaterJetCutLogicState)(0 + state)).ToString();
+                    CutModeState = ((WaterJetCutLogicState)state).ToString();
                     break;
                 default:
                     CutModeState = "undefined";
@@ -148,7 +148,7 @@ namespace Managed.IoT
         }
         public void MarkerStateChanged(int state, CutMode mode)
         {
-            CutModeState = ((MarkerLogicState)(0 + state)).ToString();
+            CutModeState = ((MarkerLogicState)state).ToString();
         }
     }
 }
