@@ -234,20 +234,20 @@ namespace Managed.IoT
             }
         }
 
-        private void FingerprintUpdate(string name, string jobCode, NestInformation jo)
+        private void FingerprintUpdate(string name, string jobCode, NestInformation nestInfo)
         {
             FingerprintUpdate(
                 name,
                 (jobCode != null && jobCode.Length > 0)
                     ? _regExCodeLineSplitter.Split(jobCode).Where(c => c != null && c.Length > 0).ToList()
                     : new List<string>(),
-                jo);
+                nestInfo);
         }
-        private void FingerprintUpdate(string name, List<string> jobCode, NestInformation jo)
+        private void FingerprintUpdate(string name, List<string> jobCode, NestInformation nestInfo)
         {
             Name = name;
             Code = jobCode;
-            NestInfo = jo;
+            NestInfo = nestInfo;
             using (var sha256 = SHA256.Create())
             {
                 var hash = sha256.ComputeHash(Encoding.UTF8.GetBytes($"{Name}{string.Join(_machineCodeJoin, Code)}{NestInfo?.ToString()}"));
@@ -301,7 +301,7 @@ namespace Managed.IoT
             double xNestDistanceEnglish, double xNestDistanceMetric,
             double yNestDistanceEnglish, double yNestDistanceMetric,
             PartRepeatType repeatType, PartLocationReference repeatCorner, int rows, int columns, bool mirrorX, bool mirrorY,
-            bool drawKerf, int skewAdjustment, PartLocationReference skewReference, PartLocationReference alignCorner, double alignScrapClearanceEnglish, double alignScrapClearanceMetric, double alignScrap)
+            bool drawKerf, int skewAdjustment, PartLocationReference skewReference, PartLocationReference alignCorner, double alignScrapClearanceEnglish, double alignScrapClearanceMetric, double skewAngle)
         {
             var newNest = new NestInformation(scaleFactor, rotateAngle,
                 patternXOffsetEnglish, patternXOffsetMetric,
@@ -309,7 +309,7 @@ namespace Managed.IoT
                 scrapClearanceEnglish, scrapClearanceMetric,
                 xNestDistanceEnglish, xNestDistanceMetric,
                 yNestDistanceEnglish, yNestDistanceMetric,
-                repeatType, repeatCorner, rows, columns, mirrorX, mirrorY, drawKerf, skewAdjustment, skewReference, alignCorner, alignScrapClearanceEnglish, alignScrapClearanceMetric, alignScrap);
+                repeatType, repeatCorner, rows, columns, mirrorX, mirrorY, drawKerf, skewAdjustment, skewReference, alignCorner, alignScrapClearanceEnglish, alignScrapClearanceMetric, skewAngle);
 
             if (!newNest.Equals(NestInfo) && NestInfo != null)
             {
