@@ -161,7 +161,7 @@ namespace Managed
                 .Where(c => ParseCurrentFromClassName(c.Class) <= maxCurrent)
                 .Select(x => x.Class)
                 .Distinct()
-                .OrderBy(Class => Convert.ToInt32(Regex.Replace(Class.Substring(0, 4), @"[^0-9]+", string.Empty))); ;
+                .OrderBy(Class => Convert.ToInt32(Regex.Replace(Class.Substring(0, 4), @"[^0-9]+", string.Empty)));
         }
 
         /// <summary>

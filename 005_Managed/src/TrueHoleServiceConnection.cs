@@ -39,9 +39,8 @@ namespace Managed
                 SubscriptionKey = trueHoleConfigFile.Property("subscriptionKey")?.Value?.ToString();
                 BaseURI = trueHoleConfigFile.Property("baseURI")?.Value?.ToString();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String s = e.Message;
                 SubscriptionKey = "";
                 BaseURI = "";
             }
